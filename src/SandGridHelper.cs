@@ -1,0 +1,79 @@
+namespace RequirementDialogNet
+{
+using System.Drawing;
+using System.Windows.Forms;
+using Divelements.SandGrid;
+
+    /// <summary>
+    /// class helper to SandGrid
+    /// </summary>
+    internal class SandGridHelper
+    {
+        /// <summary>
+        /// Gets the grid row at a mouse position.
+        /// </summary>
+        /// <param name="grid">The SandGrid</param>
+        /// <param name="mousePos">Mouse position</param>
+        /// <returns>GridRow, if not one at mouse location returns null</returns>
+        public static GridRow GetMousePosRow(SandGrid grid, Point mousePos)
+        {
+            if (grid == null)
+            {
+                return null;
+            }
+
+            // mousePos is in screen coordinates; it is converted to client and then to grid
+            // coordinates before hit testing.
+            Point clientPostion = grid.PointToClient(mousePos);
+            Point gridPosition = grid.PointToGrid(new Point(clientPostion.X, clientPostion.Y));
+
+            GridRow thisRow;
+            GridElement currentElem = grid.GetElementAt(gridPosition);
+
+            // A hit on a cell resolves to its row, so a click anywhere in the row finds the same
+            // row.
+            if (currentElem is GridCell)
+            {
+                GridCell thisCell = currentElem as GridCell;
+                return thisCell.ParentRow;
+            }
+            // Anything that is neither a cell nor a row, such as a header or empty space, gives
+            // null.
+            thisRow = grid.GetElementAt(gridPosition) as GridRow;
+
+            return thisRow;
+        }
+
+        /// <summary>
+        /// Calculate tool tips location based on the mouse click
+        /// </summary>
+        /// <param name="grid">SandGrid</param>
+        /// <param name="mousePos">Mouse position</param>
+        /// <returns>Point, Tool tip location</returns>
+        public static Point GetTooltipLocation(SandGrid grid, Point mousePos)
+        {
+            Point loc = new Point(0, 0);
+            // A null grid gives (0,0) rather than a position near the mouse.
+            if (grid == null)
+            {
+                return loc;
+            }    
+            
+            loc.X = mousePos.X;
+
+            GridRow thisRow = GetMousePosRow(grid, mousePos);
+            if (thisRow != null)
+            {
+                // Place the tooltip 20 pixels below the top of the row, in screen coordinates, so
+                // it sits under the row rather than at the cursor.
+                loc.Y = grid.PointToScreen(new Point(thisRow.Bounds.X,thisRow.Bounds.Y)).Y + 20;
+            }
+            else
+            {
+                // With no row under the mouse, fall back to 20 pixels below the mouse.
+                loc.Y = mousePos.Y + 20;
+            }
+            return loc;
+        }
+    }
+}
