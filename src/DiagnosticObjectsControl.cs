@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AnnotationDiff;
 using DevComponents.DotNetBar;
 using RequirementDialogNet.Dialogs;
 using Divelements.SandGrid;
-using DevExpress.Data.Filtering;
 
 namespace RequirementDialogNet
 {

@@ -209,6 +209,12 @@ namespace RequirementDialogNet
             }
         }
         
+        public static string DataType {
+            get {
+                return ResourceManager.GetString("DataType", resourceCulture);
+            }
+        }
+        
         public static string Delete {
             get {
                 return ResourceManager.GetString("Delete", resourceCulture);
@@ -533,6 +539,12 @@ namespace RequirementDialogNet
             }
         }
         
+        public static string Namespace {
+            get {
+                return ResourceManager.GetString("Namespace", resourceCulture);
+            }
+        }
+        
         public static string NewProperty {
             get {
                 return ResourceManager.GetString("NewProperty", resourceCulture);
@@ -575,12 +587,24 @@ namespace RequirementDialogNet
             }
         }
         
+        public static string PrefixID {
+            get {
+                return ResourceManager.GetString("PrefixID", resourceCulture);
+            }
+        }
+        
         public static string PropertyNameAlreadyUsed {
             get {
                 return ResourceManager.GetString("PropertyNameAlreadyUsed", resourceCulture);
             }
         }
 
+        public static string PropertyType {
+            get {
+                return ResourceManager.GetString("PropertyType", resourceCulture);
+            }
+        }
+        
         public static string PropPrefix {
             get {
                 return ResourceManager.GetString("PropPrefix", resourceCulture);
@@ -665,6 +689,24 @@ namespace RequirementDialogNet
             }
         }
         
+        public static string ShowAll {
+            get {
+                return ResourceManager.GetString("ShowAll", resourceCulture);
+            }
+        }
+        
+        public static string ShowOnlyChildren {
+            get {
+                return ResourceManager.GetString("ShowOnlyChildren", resourceCulture);
+            }
+        }
+        
+        public static string ShowRecursive {
+            get {
+                return ResourceManager.GetString("ShowRecursive", resourceCulture);
+            }
+        }
+        
         public static string SpecifiedAtRequirement {
             get {
                 return ResourceManager.GetString("SpecifiedAtRequirement", resourceCulture);
@@ -707,6 +749,12 @@ namespace RequirementDialogNet
             }
         }
         
+        public static string Unassigned {
+            get {
+                return ResourceManager.GetString("Unassigned", resourceCulture);
+            }
+        }
+        
         public static string Unlink {
             get {
                 return ResourceManager.GetString("Unlink", resourceCulture);
@@ -740,6 +788,18 @@ namespace RequirementDialogNet
         public static string UpdateStringReferencesHeader {
             get {
                 return ResourceManager.GetString("UpdateStringReferencesHeader", resourceCulture);
+            }
+        }
+        
+        public static string ValueType {
+            get {
+                return ResourceManager.GetString("ValueType", resourceCulture);
+            }
+        }
+        
+        public static string Variant {
+            get {
+                return ResourceManager.GetString("Variant", resourceCulture);
             }
         }
         

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Divelements.SandGrid;
+using RequirementDialogNet.Dialogs;
 
 namespace RequirementDialogNet
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Divelements.SandGrid;
-using DiagramDesigner.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

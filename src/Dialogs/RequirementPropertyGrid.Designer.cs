@@ -102,7 +102,7 @@ namespace RequirementDialogNet.Dialogs
         {
             if(req.EnableServices())
             {
-                if(req.Status == Status.draft || req.Type == "Data")
+                if(req.Status == RequirementLightWeight.LinkStatus.NotLinked || req.Type == "Data")
                 {
                     AddRow(req, StringList.Services, req.GetServicesAsString(), "services");
                 }

@@ -8,7 +8,6 @@ using System.Security;
 using System.ComponentModel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Menu;
 
 namespace RequirementDialogNet.Dialogs
 {

@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Restores and builds the library, the stand-ins and the tests, then runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build tests/RequirementDialogNet.Tests.csproj -nologo -v q
+packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+    tests/bin/Debug/net48/RequirementDialogNet.Tests.dll -parallel none
