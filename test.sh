@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/RequirementDialogNet.Tests.csproj -nologo -v q
+dotnet build example/RequirementDialogExample.csproj -nologo -v q
 packages="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/RequirementDialogNet.Tests.dll -parallel none

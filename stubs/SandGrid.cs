@@ -137,7 +137,7 @@ namespace Divelements.SandGrid
 
     public class GridEditor { }
     public class GridTextBoxEditor : GridEditor { }
-    public class GridComboBoxEditor : GridEditor { }
+    public class GridComboBoxEditor : GridEditor { public List<object> Items { get; } = new List<object>(); }
 
     public class GridEventArgs : EventArgs { }
     public class SelectionChangedEventArgs : EventArgs { }
