@@ -376,11 +376,11 @@ namespace RequirementDialogNet
             }
             if (menuHelper.bCanMoveLeft)
             {
-                contextMenuList.MenuItems.Add(StringList.MoveLeft, MoveLeft);
+                contextMenuList.MenuItems.Add(StringList.MoveLeft, buttonItemMoveLeft_Click);
             }
             if (menuHelper.bCanMoveRight)
             {
-                contextMenuList.MenuItems.Add(StringList.MoveRight, MoveRight);
+                contextMenuList.MenuItems.Add(StringList.MoveRight, buttonItemMoveRight_Click);
             }
 
             if (menuHelper.bCanCutCopy || menuHelper.bCanPaste)
@@ -467,7 +467,7 @@ namespace RequirementDialogNet
             }
             if (menuHelper.bCanSynchronize)
             {
-            contextMenuList.MenuItems.Add(StringList.UpdateDiagnosticObjects, new System.EventHandler(SynchronizeSelectedDiagObjects));
+            contextMenuList.MenuItems.Add(StringList.UpdateDiagnosticObjects, new System.EventHandler(SynchronizeSelectedDiagnosticObjects));
         }
         }
 

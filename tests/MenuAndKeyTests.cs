@@ -1,0 +1,126 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using RequirementDialogNet.Dialogs;
+using Xunit;
+
+namespace RequirementDialogNet.Tests
+{
+    public class MenuAndKeyTests
+    {
+        private static void Raise(Control control, string onMethod, EventArgs e)
+        {
+            control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        private static VRequirementMainControl Show(Form form)
+        {
+            VRequirementMainControl control = new VRequirementMainControl();
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        [Fact]
+        public void EnableListViewEnablesTheEditButtonsTheMenuHelperAllows()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                RequirementsControl rc = control.RequirementsControl;
+                MenuHelper helper = new MenuHelper();
+                helper.bDelete = true;
+                helper.bCanMoveLeft = true;
+                helper.bEmptyList = true;
+
+                control.EnableListView(helper);
+
+                Assert.True(rc.barBtnDelete.Enabled);
+                Assert.True(rc.barBtnMoveLeft.Enabled);
+                Assert.False(rc.barBtnMoveRight.Enabled);
+                Assert.False(control.DiagnosticObjectsControl.barBtnLink.Enabled);
+                BarItem export = (BarItem)typeof(VRequirementMainControl)
+                    .GetField("barBtnCSVExport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                Assert.False(export.Enabled);
+                Assert.Equal(BarItemVisibility.Always, rc.barBtnMoveLeft.Visibility);
+
+                // A helper that disables an entry leaves it disabled.
+                control.EnableListView(new MenuHelper());
+                Assert.False(rc.barBtnDelete.Enabled);
+                Assert.False(rc.barBtnMoveLeft.Enabled);
+            }
+        }
+
+        [Fact]
+        public void EnableListViewHidesTheMoveButtonsWhileATextFilterIsSet()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                RequirementsControl rc = control.RequirementsControl;
+                rc.barEditFilter.EditValue = "abc";
+                control.EnableListView(new MenuHelper());
+                Assert.Equal(BarItemVisibility.Never, rc.barBtnMoveLeft.Visibility);
+                Assert.Equal(BarItemVisibility.Never, rc.barBtnMoveRight.Visibility);
+            }
+        }
+
+        [Fact]
+        public void CreationFlagsAloneCountAsAddEntries()
+        {
+            MenuHelper helper = new MenuHelper();
+            helper.bCreateCopy = helper.bCanMoveLeft = helper.bCanCutCopy = true;
+            Assert.False(helper.AtLeastOneAddIsEnabled());
+
+            helper.EnableAllCreation(true);
+            Assert.True(helper.AtLeastOneAddIsEnabled());
+            Assert.False(helper.bDelete);
+            Assert.False(helper.bCanPaste);
+        }
+
+        [Fact]
+        public void ListKeysRaiseKeyDownListAndPropertyAndDiagnosticObjectKeysKeyDownReq()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                Keys list = Keys.None, req = Keys.None;
+                control.KeyDownList += (s, e) => list = e.KeyData;
+                control.KeyDownReq += (s, e) => req = e.KeyData;
+
+                Raise(control.RequirementsControl.requirementsListView, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Assert.Equal(Keys.Delete, list);
+
+                Raise(control.RequirementsControl.requirementPropertyGrid, "OnKeyDown", new KeyEventArgs(Keys.F2));
+                Assert.Equal(Keys.F2, req);
+                Raise(control.DiagnosticObjectsControl.diagnosticObjectTree1, "OnKeyDown", new KeyEventArgs(Keys.Up));
+                Assert.Equal(Keys.Up, req);
+                Raise(control.DiagnosticObjectsControl.diagnosticObjectMappingList1, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Assert.Equal(Keys.Down, req);
+                Assert.Equal(Keys.Delete, list);
+            }
+        }
+
+        [Fact]
+        public void OnlyCtrlCPreviewedOnTheListRaisesKeyDownList()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                int count = 0;
+                Keys keys = Keys.None;
+                control.KeyDownList += (s, e) => { count++; keys = e.KeyData; };
+                RequirementsListView list = control.RequirementsControl.requirementsListView;
+
+                Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.C));
+                Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Tab));
+                Assert.Equal(0, count);
+
+                Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Control | Keys.C));
+                Assert.Equal(1, count);
+                Assert.Equal(Keys.Control | Keys.C, keys);
+            }
+        }
+    }
+}
