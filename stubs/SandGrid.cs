@@ -29,7 +29,7 @@ namespace Divelements.SandGrid
         public object Tag { get; set; }
         public virtual int Index { get { return -1; } }
         internal virtual SandGridBase Grid { get { return null; } }
-        internal bool Selected0
+        internal bool IsSelected
         {
             get { return Grid != null && Grid.SelectedElements.Contains(this); }
             set { if (Grid != null) Grid.SetSelected(this, value); }
@@ -75,7 +75,7 @@ namespace Divelements.SandGrid
         public Color ForeColor { get { return mForeColor; } set { mForeColor = value; Changed(); } }
         public Color BackColor { get; set; } = Color.Transparent;
         public Font Font { get { return mFont; } set { mFont = value; Changed(); } }
-        public bool Selected { get { return Selected0; } set { Selected0 = value; } }
+        public bool Selected { get { return IsSelected; } set { IsSelected = value; } }
         public GridRow ParentRow { get; internal set; }
         /// <summary>The cell's rectangle in grid coordinates (client coordinates plus the scroll offset).</summary>
         public Rectangle Bounds { get { Layout(); return mBounds; } }
@@ -126,7 +126,7 @@ namespace Divelements.SandGrid
                 if (Grid != null) Grid.OnExpandedChanged(this);
             }
         }
-        public bool Selected { get { return Selected0; } set { Selected0 = value; } }
+        public bool Selected { get { return IsSelected; } set { IsSelected = value; } }
         /// <summary>Once set, the row shows a check box.</summary>
         public bool Checked { get { return mChecked; } set { HasCheckBox = true; mChecked = value; Changed(); } }
         public bool AllowEditing { get; set; } = true;
