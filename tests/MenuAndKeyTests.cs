@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -49,6 +50,26 @@ namespace RequirementDialogNet.Tests
                 control.EnableListView(new MenuHelper());
                 Assert.False(rc.barBtnDelete.Enabled);
                 Assert.False(rc.barBtnMoveLeft.Enabled);
+            }
+        }
+
+        [Fact]
+        public void MagicBarClickCreatesATextRequirementFromTheMagicLine()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                CreateEventArgs created = null;
+                control.CreateObject += (s, e) => created = e;
+                RequirementsListView list = control.RequirementsControl.requirementsListView;
+                Rectangle bar = list.Rows[list.Rows.Count - 1].Bounds;
+                Point p = list.PointFromGrid(new Point(bar.X + 5, bar.Y + bar.Height / 2));
+
+                Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0));
+                Assert.Null(created);
+                Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+                Assert.Equal(eRequirementType.eText, created.Type);
+                Assert.Equal(eCreationMode.eMagicLine, created.Mode);
             }
         }
 
