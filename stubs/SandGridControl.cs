@@ -66,7 +66,7 @@ namespace Divelements.SandGrid
         public bool StretchPrimaryGrid { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowTreeLines { get; set; }
-        public WhitespaceClickBehavior WhitespaceClickBehavior { get; set; }
+        public WhitespaceClickBehavior WhitespaceClickBehavior { get; set; } = WhitespaceClickBehavior.ClearSelection;
 
         public event SelectionChangedEventHandler SelectionChanged;
         public event GridBeforeEditEventHandler BeforeEdit;
@@ -327,7 +327,8 @@ namespace Divelements.SandGrid
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            if (!ContainsFocus) Focus();
+            EndEdit(true, true);
+            if (!Focused) Focus();
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left) return;
             Point p = PointToGrid(e.Location);
@@ -444,11 +445,11 @@ namespace Divelements.SandGrid
                 BeginEdit(GetElementAt(PointToGrid(e.Location)) as GridCell, null);
         }
 
-        /// <summary>Arrows and Tab stay in the grid, so PreviewKeyDown, KeyDown and KeyUp of Tab reach it.</summary>
+        /// <summary>Up, Down and (in a grid of cells) Tab stay in the grid, so PreviewKeyDown, KeyDown and KeyUp of Tab reach it.</summary>
         protected override bool IsInputKey(Keys keyData)
         {
             Keys key = keyData & Keys.KeyCode;
-            return key == Keys.Tab || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
+            return keyData == Keys.Tab && !SelectsRows || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -564,7 +565,7 @@ namespace Divelements.SandGrid
                 if (!after.Cancel) cell.Text = Convert.ToString(after.Value);
             }
             Controls.Remove(editor.Control);
-            editor.Control.Dispose();
+            if (IsHandleCreated) BeginInvoke(new MethodInvoker(editor.Control.Dispose)); else editor.Control.Dispose();
             return true;
         }
 
