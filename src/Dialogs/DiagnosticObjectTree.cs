@@ -9,24 +9,169 @@ namespace RequirementDialogNet.Dialogs
     /// </summary>
     public class DiagnosticObjectTree : SandTreeView, IDiagnosticObjectsTreeView
     {
+        /// <summary>
+        /// Map of diagnostic object to gridRow
+        /// </summary>
+        private Dictionary<DiagnosticObjectLightWeight, DiagnosticObjectTreeRow> mRowsToLightweights =
+          new Dictionary<DiagnosticObjectLightWeight, DiagnosticObjectTreeRow>();
+
+        /// <summary>
+        /// The folder rows carry no Tag, so they give no diagnostic object.
+        /// </summary>
+        private GridRow mUnassignedFolder;
+        private GridRow mVsgFolder;
+
+        //----------------------------------------------------------
         public DiagnosticObjectTree()
         {
         }
 
+        //----------------------------------------------------------
         public DiagnosticObjectTree(IContainer container)
         {
+            ///
+            /// Required for Windows.Forms Class Composition Designer support
+            ///
             container.Add(this);
         }
 
-        public void Clear() { }
-        public void Add(DiagnosticObjectLightWeight diagObj, DiagnosticObjectLightWeight parent) { }
-        public void AddVsgFolder() { }
-        public void Expand(DiagnosticObjectLightWeight diagObject, bool expand) { }
-        public void SelectTopLevelFolder(bool bVSG) { }
-        public void Select(DiagnosticObjectLightWeight diagObject) { }
-        public void Update(DiagnosticObjectLightWeight diagObj) { }
-        public DiagnosticObjectLightWeight GetSelectedDiagnosticObject() { return null; }
-        public List<DiagnosticObjectLightWeight> GetSelectedDiagnosticObjectList() { return new List<DiagnosticObjectLightWeight>(); }
-        public List<DiagnosticObjectLightWeight> GetCollapsedDiagnosticObjects() { return new List<DiagnosticObjectLightWeight>(); }
+        //-----------------------------------------------------------
+        public void Clear()
+        {
+            Rows.Clear();
+            mRowsToLightweights.Clear();
+            mVsgFolder = null;
+            mUnassignedFolder = new GridRow(StringList.Unassigned);
+            Rows.Add(mUnassignedFolder);
+        }
+
+        //-----------------------------------------------------------
+        public void AddVsgFolder()
+        {
+            mVsgFolder = new GridRow(StringList.VSGs);
+            Rows.Add(mVsgFolder);
+        }
+
+        //---------------------------------------------------------
+        public void Add(DiagnosticObjectLightWeight diagObj, DiagnosticObjectLightWeight parent)
+        {
+            GridRow parentRow = GetRow(parent);
+            if (parentRow == null)
+            {
+                // Without a parent a Vsg goes to the vsg folder when there is one, anything else
+                // to the unassigned folder.
+                parentRow = (diagObj.Type == "Vsg" && mVsgFolder != null) ? mVsgFolder : mUnassignedFolder;
+            }
+
+            DiagnosticObjectTreeRow row = new DiagnosticObjectTreeRow(diagObj);
+            row.Cells.Add(new GridCell(diagObj.Name));
+            row.Cells[0].Tag = diagObj;
+            // Dictionary.Add throws if diagObj is already present, so each object can be added
+            // only once until Clear.
+            mRowsToLightweights.Add(diagObj, row);
+            (parentRow != null ? parentRow.NestedRows : Rows).Add(row);
+            Update(diagObj);
+        }
+
+        //------------------------------------------------------------
+        private DiagnosticObjectTreeRow GetRow(DiagnosticObjectLightWeight diagObj)
+        {
+            DiagnosticObjectTreeRow row = null;
+            if (diagObj != null)
+            {
+                mRowsToLightweights.TryGetValue(diagObj, out row);
+            }
+            return row;
+        }
+
+        //-------------------------------------------------------------
+        public void Update(DiagnosticObjectLightWeight diagObj)
+        {
+            DiagnosticObjectTreeRow row = GetRow(diagObj);
+            if (row != null)
+            {
+                row.Cells[0].Text = diagObj.Name;
+                row.Cells[0].Image = ImageHelper.GetImageDOToStatus(diagObj, row.Expanded);
+            }
+        }
+
+        //--------------------------------------------------------
+        public void Expand(DiagnosticObjectLightWeight diagObject, bool expand)
+        {
+            DiagnosticObjectTreeRow row = GetRow(diagObject);
+            if (row != null)
+            {
+                row.Expanded = expand;
+            }
+        }
+
+        //-----------------------------------------------------------
+        public void SelectTopLevelFolder(bool bVSG)
+        {
+            SelectAlone(bVSG ? mVsgFolder : mUnassignedFolder);
+        }
+
+        //-----------------------------------------------------------
+        public void Select(DiagnosticObjectLightWeight diagObject)
+        {
+            DiagnosticObjectTreeRow row = GetRow(diagObject);
+            if (row != null)
+            {
+                SelectAlone(row);
+                // Every ancestor is expanded before EnsureVisible, otherwise a row under a
+                // collapsed parent could not be scrolled into view.
+                for (GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
+                {
+                    parentRow.Expanded = true;
+                }
+                row.EnsureVisible();
+            }
+        }
+
+        //-----------------------------------------------------------
+        private void SelectAlone(GridRow row)
+        {
+            if (row != null)
+            {
+                SelectedElements.Clear();
+                row.Selected = true;
+            }
+        }
+
+        //--------------------------------------------------------------
+        public DiagnosticObjectLightWeight GetSelectedDiagnosticObject()
+        {
+            List<DiagnosticObjectLightWeight> list = GetSelectedDiagnosticObjectList();
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        //--------------------------------------------------------------
+        public List<DiagnosticObjectLightWeight> GetSelectedDiagnosticObjectList()
+        {
+            List<DiagnosticObjectLightWeight> list = new List<DiagnosticObjectLightWeight>();
+            foreach (GridElement element in SelectedElements)
+            {
+                DiagnosticObjectLightWeight diagObj = element.Tag as DiagnosticObjectLightWeight;
+                if (diagObj != null && !list.Contains(diagObj))
+                {
+                    list.Add(diagObj);
+                }
+            }
+            return list;
+        }
+
+        //--------------------------------------------------------------
+        public List<DiagnosticObjectLightWeight> GetCollapsedDiagnosticObjects()
+        {
+            List<DiagnosticObjectLightWeight> list = new List<DiagnosticObjectLightWeight>();
+            foreach (KeyValuePair<DiagnosticObjectLightWeight, DiagnosticObjectTreeRow> pair in mRowsToLightweights)
+            {
+                if (pair.Value.NestedRows.Count > 0 && !pair.Value.Expanded)
+                {
+                    list.Add(pair.Key);
+                }
+            }
+            return list;
+        }
     }
 }
