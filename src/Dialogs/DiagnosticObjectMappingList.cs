@@ -112,12 +112,15 @@ namespace RequirementDialogNet.Dialogs
         //-----------------------------------------------------------
         public void Select(DiagnosticObjectLightWeight lw)
         {
-            SelectedElements.Clear();
             DiagnosticObjectTreeRow row = GetRow(lw);
-            if (row != null)
+            if (row == null)
             {
-                row.Cells[0].Selected = true;
-                FocusedElement = row.Cells[0];
+                SelectedElements.Clear();
+            }
+            else
+            {
+                // SelectElement selects the cell alone and focuses it.
+                SelectElement(row.Cells[0]);
 
                 // Every ancestor is expanded before EnsureVisible, otherwise a row under a
                 // collapsed parent could not be scrolled into view.

@@ -108,7 +108,11 @@ namespace RequirementDialogNet.Dialogs
         //-----------------------------------------------------------
         public void SelectTopLevelFolder(bool bVSG)
         {
-            SelectAlone(bVSG ? mVsgFolder : mUnassignedFolder);
+            GridRow folder = bVSG ? mVsgFolder : mUnassignedFolder;
+            if (folder != null)
+            {
+                SelectElement(folder);
+            }
         }
 
         //-----------------------------------------------------------
@@ -117,7 +121,7 @@ namespace RequirementDialogNet.Dialogs
             DiagnosticObjectTreeRow row = GetRow(diagObject);
             if (row != null)
             {
-                SelectAlone(row);
+                SelectElement(row);
                 // Every ancestor is expanded before EnsureVisible, otherwise a row under a
                 // collapsed parent could not be scrolled into view.
                 for (GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
@@ -125,16 +129,6 @@ namespace RequirementDialogNet.Dialogs
                     parentRow.Expanded = true;
                 }
                 row.EnsureVisible();
-            }
-        }
-
-        //-----------------------------------------------------------
-        private void SelectAlone(GridRow row)
-        {
-            if (row != null)
-            {
-                SelectedElements.Clear();
-                row.Selected = true;
             }
         }
 
