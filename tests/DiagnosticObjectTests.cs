@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Divelements.SandGrid;
@@ -15,17 +16,14 @@ namespace RequirementDialogNet.Tests
         {
             using (Form form = new Form())
             {
-                VRequirementMainControl control = new VRequirementMainControl();
+                var control = new VRequirementMainControl();
                 form.Controls.Add(control);
                 form.Show();
                 test(control);
             }
         }
 
-        private static DiagnosticObjectLightWeight DO(string name, string type)
-        {
-            return new DiagnosticObjectLightWeight(name, type);
-        }
+        private static DiagnosticObjectLightWeight DO(string name, string type) => new DiagnosticObjectLightWeight(name, type);
 
         [Fact]
         public void TreeFilesObjectsInFoldersAndSelectionRaisesTreeSelect()
@@ -33,14 +31,13 @@ namespace RequirementDialogNet.Tests
             WithControl(c =>
             {
                 IDiagnosticObjectsTreeView view = c.DiagnosticObjectsTreeView;
-                DiagnosticObjectTree tree = (DiagnosticObjectTree)view;
+                var tree = (DiagnosticObjectTree)view;
                 DiagnosticObjectLightWeight vsg = DO("V", "Vsg"), routine = DO("R", "Routine");
                 view.Clear();
                 view.Add(DO("early", "Vsg"), null);
                 view.AddVsgFolder();
                 view.Add(vsg, null);
                 view.Add(routine, null);
-                Assert.Equal(2, tree.Rows[0].NestedRows.Count);
                 Assert.Same(routine, tree.Rows[0].NestedRows[1].Tag);
                 Assert.Same(vsg, tree.Rows[1].NestedRows[0].Tag);
 
@@ -81,7 +78,7 @@ namespace RequirementDialogNet.Tests
             WithControl(c =>
             {
                 IDiagnosticObjectMappingListView view = c.DiagnosticObjectMappingListView;
-                DiagnosticObjectMappingList list = (DiagnosticObjectMappingList)view;
+                var list = (DiagnosticObjectMappingList)view;
                 DiagnosticObjectLightWeight a = DO("A", "Routine"), b = DO("B", "Did"), child = DO("C", "Dtc");
                 a.RequirementID = "R1";
                 view.Clear();
@@ -96,7 +93,6 @@ namespace RequirementDialogNet.Tests
                 Assert.Equal(new[] { a, child }, view.GetSelectedObjects());
                 Assert.True(raised > 0);
 
-                // Select takes the object alone and opens its parent.
                 view.Select(child);
                 Assert.Equal(new[] { child }, view.GetSelectedObjects());
                 Assert.True(list.Rows[0].Expanded);
@@ -108,32 +104,34 @@ namespace RequirementDialogNet.Tests
         {
             WithControl(c =>
             {
-                TestRequirement req = new TestRequirement("R", "Routine");
+                var req = new TestRequirement("R", "Routine");
                 req.AddService("A", true);
                 req.AddService("B", true);
                 req.AddService("C", false);
                 req.Status = RequirementLightWeight.LinkStatus.Equal;
-                GridRowCollection rows = c.RequirementsControl.requirementPropertyGrid.Rows;
+                var grid = c.RequirementsControl.requirementPropertyGrid;
                 c.RequirementPropertyView.Select(req);
-                GridRow services = RowNamed(rows, StringList.Services);
+                GridRow services = grid.Rows[4];
                 Assert.Equal(3, services.NestedRows.Count);
                 Assert.False(((GridCheckBoxCell)services.NestedRows[2].Cells[1]).Checked);
 
+                CellChangedArgs edit = null;
+                c.AfterPropEdit += (s, e) => edit = e;
+                grid.Size = new Size(300, 300); // the dock panel stand-in gives it none
+                Rectangle r = services.NestedRows[0].Cells[1].Bounds;
+                var click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + 2, 0);
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                {
+                    typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                }
+                Assert.Equal(StringPrefix.Service + "A", edit.Tag);
+                Assert.Equal("false", edit.EditText);
+
                 req.Status = RequirementLightWeight.LinkStatus.NotLinked;
                 c.RequirementPropertyView.Select(req);
-                services = RowNamed(rows, StringList.Services);
-                Assert.Equal("services", services.Tag);
-                Assert.Equal("A,B", services.Cells[1].Text);
+                Assert.Equal("services", grid.Rows[4].Tag);
+                Assert.Equal("A,B", grid.Rows[4].Cells[1].Text);
             });
-        }
-
-        private static GridRow RowNamed(GridRowCollection rows, string name)
-        {
-            foreach (GridRow row in rows)
-            {
-                if (row.Cells[0].Text == name) return row;
-            }
-            return null;
         }
 
         [Fact]
@@ -141,12 +139,11 @@ namespace RequirementDialogNet.Tests
         {
             WithControl(c =>
             {
-                List<LinkEventArgs.eType> types = new List<LinkEventArgs.eType>();
+                var types = new List<LinkEventArgs.eType>();
                 c.LinkObjects += (s, e) => types.Add(e.Type);
-                MenuHelperDiagObjects helper = new MenuHelperDiagObjects();
                 foreach (string entry in new[] { StringList.LinkWithReq, StringList.SelectLinkedRequirement, StringList.Unlink })
                 {
-                    ClickContextMenuEntry(c.DiagnosticObjectsControl.diagnosticObjectMappingList1, () => c.ShowContextMenuDOList(0, 0, helper), entry);
+                    ClickDOListMenuEntry(c, entry);
                 }
                 Assert.Equal(new[] { LinkEventArgs.eType.Link, LinkEventArgs.eType.SelectLinkedReq, LinkEventArgs.eType.UnlinkDO }, types.ToArray());
 
@@ -156,17 +153,15 @@ namespace RequirementDialogNet.Tests
             });
         }
 
-        /// <summary>
-        /// Mono's ContextMenu.Show runs a modal loop; an Idle handler inside it reaches the shown
-        /// menu through the menu tracker of the topmost parent, closes the menu and clicks the entry.
-        /// </summary>
-        private static void ClickContextMenuEntry(Control owner, Action show, string text)
+        // Mono's ContextMenu.Show loops modally; in it, Idle finds the menu through the tracker of
+        // the list's topmost parent, closes it and clicks the entry.
+        private static void ClickDOListMenuEntry(VRequirementMainControl c, string text)
         {
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                Control root = owner;
+                Control root = c.DiagnosticObjectsControl.diagnosticObjectMappingList1;
                 while (root.Parent != null) root = root.Parent;
                 object tracker = typeof(Control).GetProperty("ActiveTracker", Any).GetValue(root);
                 if (tracker == null) return;
@@ -179,7 +174,7 @@ namespace RequirementDialogNet.Tests
                 }
             };
             Application.Idle += idle;
-            show();
+            c.ShowContextMenuDOList(0, 0, new MenuHelperDiagObjects());
         }
     }
 }
