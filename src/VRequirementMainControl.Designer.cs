@@ -990,7 +990,7 @@ namespace RequirementDialogNet
 
         internal void requirementPropertyGrid_MouseUp(object sender, MouseEventArgs e)
         {
-            ReqGridCheckBoxCell reqGridCheckBoxCell = this.requirementsControl1.requirementPropertyGrid.GetElementAt(e.Location) as ReqGridCheckBoxCell;
+            ReqGridCheckBoxCell reqGridCheckBoxCell = this.requirementsControl1.requirementPropertyGrid.GetElementAt(this.requirementsControl1.requirementPropertyGrid.PointToGrid(e.Location)) as ReqGridCheckBoxCell;
             if (reqGridCheckBoxCell != null)
             {
                 CellChangedArgs args = new CellChangedArgs(null);
