@@ -143,7 +143,7 @@ namespace RequirementDialogNet.Tests
                 c.LinkObjects += (s, e) => types.Add(e.Type);
                 foreach (string entry in new[] { StringList.LinkWithReq, StringList.SelectLinkedRequirement, StringList.Unlink })
                 {
-                    ClickDOListMenuEntry(c, entry);
+                    ContextMenus.Click(c.DiagnosticObjectsControl.diagnosticObjectMappingList1, () => c.ShowContextMenuDOList(0, 0, new MenuHelperDiagObjects()), entry);
                 }
                 Assert.Equal(new[] { LinkEventArgs.eType.Link, LinkEventArgs.eType.SelectLinkedReq, LinkEventArgs.eType.UnlinkDO }, types.ToArray());
 
@@ -151,30 +151,6 @@ namespace RequirementDialogNet.Tests
                 Assert.False(c.DiagnosticObjectsControl.barBtnLink.Enabled);
                 Assert.True(c.DiagnosticObjectsControl.barBtnUnlink.Enabled);
             });
-        }
-
-        // Mono's ContextMenu.Show loops modally; in it, Idle finds the menu through the tracker of
-        // the list's topmost parent, closes it and clicks the entry.
-        private static void ClickDOListMenuEntry(VRequirementMainControl c, string text)
-        {
-            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                Control root = c.DiagnosticObjectsControl.diagnosticObjectMappingList1;
-                while (root.Parent != null) root = root.Parent;
-                object tracker = typeof(Control).GetProperty("ActiveTracker", Any).GetValue(root);
-                if (tracker == null) return;
-                Application.Idle -= idle;
-                ContextMenu menu = (ContextMenu)tracker.GetType().GetField("TopMenu", Any).GetValue(tracker);
-                typeof(ContextMenu).GetMethod("Hide", Any).Invoke(menu, null);
-                foreach (MenuItem item in menu.MenuItems)
-                {
-                    if (item.Text == text) item.PerformClick();
-                }
-            };
-            Application.Idle += idle;
-            c.ShowContextMenuDOList(0, 0, new MenuHelperDiagObjects());
         }
     }
 }

@@ -54,6 +54,43 @@ namespace RequirementDialogNet.Tests
         }
 
         [Fact]
+        public void ListContextMenuEntriesRaiseTheirEvents()
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = Show(form);
+                Cursor.Position = new Point(0, 0); // off the list's column headers
+                MenuHelper helper = new MenuHelper();
+                helper.EnableAllCreation(true);
+                helper.bCreateCopy = helper.bDelete = helper.bSetTodo = helper.bResetTodo = true;
+                helper.bCanMoveLeft = helper.bCanMoveRight = helper.bCanCutCopy = helper.bCanPaste = true;
+                helper.bLinkEnabled = helper.bIsLinked = helper.bCanSynchronize = true;
+                var raised = new System.Collections.Generic.List<string>();
+                control.CreateObject += (s, e) => raised.Add("Create " + e.Type + " " + e.Mode);
+                control.CreateCopy += (s, e) => raised.Add("Copy " + e.Mode);
+                control.DeleteObject += (s, e) => raised.Add("Delete");
+                control.SetTodo += (s, e) => raised.Add("SetTodo");
+                control.UnsetTodo += (s, e) => raised.Add("UnsetTodo");
+                control.MoveLeft += (s, e) => raised.Add("MoveLeft");
+                control.Cut += (s, e) => raised.Add("Cut");
+                control.Paste += (s, e) => raised.Add("Paste");
+                control.LinkObjects += (s, e) => raised.Add("Link " + e.Type);
+                control.SynchronizeSelectedDiagObjects += (s, e) => raised.Add("Sync " + (s == control));
+                string[] entries = { StringList.AddDtc, StringList.CreateCopy, StringList.Delete, StringList.SetTodo,
+                    StringList.ResetTodo, StringList.MoveLeft, StringList.Cut, StringList.Paste, StringList.LinkWithDO,
+                    StringList.Unlink, StringList.SelectLinkedDO, StringList.UpdateDiagnosticObjects };
+                foreach (string entry in entries)
+                {
+                    ContextMenus.Click(control.RequirementsControl.requirementsListView,
+                        () => control.ShowContextMenuRequirementsList(0, 0, helper), entry);
+                }
+
+                Assert.Equal(new[] { "Create eDtc eList", "Copy eList", "Delete", "SetTodo", "UnsetTodo", "MoveLeft",
+                    "Cut", "Paste", "Link Link", "Link UnlinkReq", "Link SelectLinkedDO", "Sync True" }, raised.ToArray());
+            }
+        }
+
+        [Fact]
         public void MagicBarClickCreatesATextRequirementFromTheMagicLine()
         {
             using (Form form = new Form())
