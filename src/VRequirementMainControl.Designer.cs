@@ -772,7 +772,7 @@ namespace RequirementDialogNet
             MoveRight(this, e);
         }
 
-        private void buttonItemActivateAll_Click(object sender, EventArgs e)
+        internal void buttonItemActivateAll_Click(object sender, EventArgs e)
         {
             SelectRoot(this, e);
         }

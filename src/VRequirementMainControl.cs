@@ -64,6 +64,9 @@ namespace RequirementDialogNet
         RequirementsControl.requirementsTreeBar1.MainControl = this;
         SettingsControl.MainControl = this;
         ColumnCustomizeControl.MainControl = this;
+        ColumnCustomizeControl.requirementColumnCustomizeView.MouseUp += new MouseEventHandler(requirementColumnCustomizeView_MouseUp);
+        ColumnCustomizeControl.requirementColumnCustomizeView.SelectionChanged += new SelectionChangedEventHandler(requirementColumnCustomizeView_SelectionChanged);
+        ColumnCustomizeControl.requirementColumnCustomizeView.Leave += new EventHandler(requirementColumnCustomizeView_Leave);
         RequirementsControl.MainControl = this;
 
         InitColumns();

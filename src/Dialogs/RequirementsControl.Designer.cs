@@ -186,6 +186,7 @@ namespace RequirementDialogNet.Dialogs
             resources.ApplyResources(this.requirementsTreeBar1, "requirementsTreeBar1");
             this.requirementsTreeBar1.MainControl = null;
             this.requirementsTreeBar1.Name = "requirementsTreeBar1";
+            this.requirementsTreeBar1.requirementsTree1 = this.requirementsTree1;
             // 
             // requirementsTree1
             // 
