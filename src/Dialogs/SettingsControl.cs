@@ -27,6 +27,10 @@ namespace RequirementDialogNet.Dialogs
         /// Set while SetPrefixID writes the box, so that only the user's changes are reported.
         /// </summary>
         private bool mbSetPrefixID;
+        /// <summary>
+        /// Set by SetDiagClassRelevanceReadOnly: a click on a check box is then taken back.
+        /// </summary>
+        private bool mbDiagClassReadOnly;
 
         public SettingsControl()
         {
@@ -91,10 +95,7 @@ namespace RequirementDialogNet.Dialogs
 
         public void SetDiagClassRelevanceReadOnly()
         {
-            foreach (GridRow row in relevantDiagnosticClassList1.Rows)
-            {
-                row.AllowEditing = false;
-            }
+            mbDiagClassReadOnly = true;
         }
 
         #endregion ISettingsView
@@ -273,7 +274,10 @@ namespace RequirementDialogNet.Dialogs
 
         private void relevantDiagnosticClassList1_AfterCheck(object sender, GridRowCheckEventArgs e)
         {
-            MainControl.relevantDiagnosticClassList_AfterCheck(sender, e);
+            if (mbDiagClassReadOnly)
+                e.Row.Checked = !e.Row.Checked;
+            else
+                MainControl.relevantDiagnosticClassList_AfterCheck(sender, e);
         }
     }
 }
