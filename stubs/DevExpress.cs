@@ -1,13 +1,13 @@
-// Stand-in for the DevExpress WinForms libraries (XtraBars, XtraBars.Docking, XtraEditors, Utils),
-// which no registry serves. It holds only the types and members that RequirementDialogNet uses.
+// Stand-in for the DevExpress WinForms libraries (XtraEditors, Utils, XtraBars.Docking), which no
+// registry serves; the toolbars (XtraBars) are in DevExpressBars.cs. It holds only the types and
+// members that RequirementDialogNet uses, built on System.Windows.Forms.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Utils
 {
@@ -26,20 +26,83 @@ namespace DevExpress.XtraEditors
         public int MinSize { get; set; }
     }
 
+    /// <summary>
+    /// Two panels with a splitter between them: side by side when Horizontal, else one above the
+    /// other. SplitterPosition is the first panel's width (or height); the user drags the gap.
+    /// </summary>
     public class SplitContainerControl : Control, ISupportInitialize
     {
+        private const int SplitterSize = 6;
+        private SplitPanelVisibility mPanelVisibility;
+        private bool mHorizontal = true;
+        private int mSplitterPosition;
+        private bool mDragging;
+
         public SplitContainerControl()
         {
             Panel1 = new SplitGroupPanel();
             Panel2 = new SplitGroupPanel();
+            Controls.Add(Panel1);
+            Controls.Add(Panel2);
         }
+
         public SplitGroupPanel Panel1 { get; private set; }
         public SplitGroupPanel Panel2 { get; private set; }
-        public SplitPanelVisibility PanelVisibility { get; set; }
-        public bool Horizontal { get; set; } = true;
-        public int SplitterPosition { get; set; }
+        public SplitPanelVisibility PanelVisibility { get { return mPanelVisibility; } set { mPanelVisibility = value; PerformLayout(); } }
+        public bool Horizontal { get { return mHorizontal; } set { mHorizontal = value; PerformLayout(); } }
+        public int SplitterPosition { get { return mSplitterPosition; } set { mSplitterPosition = value; PerformLayout(); } }
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() { PerformLayout(); }
+
+        private int Extent { get { return mHorizontal ? ClientSize.Width : ClientSize.Height; } }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Rectangle r = ClientRectangle;
+            Panel1.Visible = mPanelVisibility != SplitPanelVisibility.Panel2;
+            Panel2.Visible = mPanelVisibility != SplitPanelVisibility.Panel1;
+            if (mPanelVisibility != SplitPanelVisibility.Both)
+            {
+                (Panel1.Visible ? Panel1 : Panel2).Bounds = r;
+                return;
+            }
+            int pos = Math.Max(0, Math.Min(mSplitterPosition, Extent - SplitterSize));
+            int rest = Math.Max(0, Extent - pos - SplitterSize);
+            if (mHorizontal)
+            {
+                Panel1.SetBounds(0, 0, pos, r.Height);
+                Panel2.SetBounds(pos + SplitterSize, 0, rest, r.Height);
+            }
+            else
+            {
+                Panel1.SetBounds(0, 0, r.Width, pos);
+                Panel2.SetBounds(0, pos + SplitterSize, r.Width, rest);
+            }
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            mDragging = mPanelVisibility == SplitPanelVisibility.Both && e.Button == MouseButtons.Left;
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            Cursor = mPanelVisibility != SplitPanelVisibility.Both ? Cursors.Default : mHorizontal ? Cursors.VSplit : Cursors.HSplit;
+            if (mDragging)
+            {
+                int pos = (mHorizontal ? e.X : e.Y) - SplitterSize / 2;
+                SplitterPosition = Math.Max(Panel1.MinSize, Math.Min(pos, Extent - SplitterSize - Panel2.MinSize));
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            mDragging = false;
+        }
     }
 }
 
@@ -59,9 +122,19 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>
+    /// The settings of an editor that a BarEditItem shows; EditValueChanging is raised before a
+    /// value the user types is taken.
+    /// </summary>
     public class RepositoryItem : Component
     {
         public string Name { get; set; }
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e)
+        {
+            if (EditValueChanging != null) EditValueChanging(sender, e);
+        }
     }
 
     public class ClearButton : EditorButton { }
@@ -70,136 +143,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchControl : RepositoryItem, ISupportInitialize
     {
         public List<EditorButton> Buttons { get; } = new List<EditorButton>();
-        public event ChangingEventHandler EditValueChanging;
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-}
-
-namespace DevExpress.XtraBars
-{
-    public enum BarItemVisibility { Always, Never }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph, CaptionInMenu }
-    public enum BarButtonStyle { Default, Check, DropDown }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarLinkUserDefines { None, Caption, PaintStyle, Width }
-    public enum BarAutoPopupMode { Default, All, OnlyMenu, OnlyMenus, None }
-
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; private set; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
-    public class BarItemImageOptions
-    {
-        public Image Image { get; set; }
-        public Image LargeImage { get; set; }
-    }
-
-    public class BarItem : Component
-    {
-        public int Id { get; set; }
-        public string Name { get; set; }
-        public string Caption { get; set; }
-        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public bool Enabled { get; set; } = true;
-        public BarItemVisibility Visibility { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
-        public Guid CategoryGuid { get; set; }
-        public event ItemClickEventHandler ItemClick;
-    }
-
-    public class BarButtonItem : BarItem
-    {
-        public BarButtonStyle ButtonStyle { get; set; }
-        public PopupMenu DropDownControl { get; set; }
-    }
-
-    public class BarCheckItem : BarItem
-    {
-        public bool Checked { get; set; }
-        public event ItemClickEventHandler CheckedChanged;
-    }
-
-    public class BarStaticItem : BarItem
-    {
-        public StringAlignment TextAlignment { get; set; }
-    }
-
-    public class BarEditItem : BarItem
-    {
-        public BarItemLinkAlignment Alignment { get; set; }
-        public RepositoryItem Edit { get; set; }
-        public object EditValue { get; set; }
-    }
-
-    public class BarManagerCategory { }
-
-    public class LinkPersistInfo
-    {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool mostRecentlyUsed, int width)
-            : this(item, beginGroup) { Width = width; }
-        public BarItem Item { get; private set; }
-        public bool BeginGroup { get; private set; }
-        public BarItemPaintStyle? PaintStyle { get; private set; }
-        public int Width { get; private set; }
-    }
-
-    public class OptionsBar
-    {
-        public bool AllowQuickCustomization { get; set; }
-        public BarAutoPopupMode AutoPopupMode { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool DrawDragBorder { get; set; }
-        public bool UseWholeRow { get; set; }
-        public bool DrawBorder { get; set; }
-    }
-
-    public class Bar
-    {
-        public string BarName { get; set; }
-        public int DockCol { get; set; }
-        public int DockRow { get; set; }
-        public BarDockStyle DockStyle { get; set; }
-        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
-        public OptionsBar OptionsBar { get; } = new OptionsBar();
-    }
-
-    public class BarDockControl : Control
-    {
-        public BarManager Manager { get; set; }
-    }
-
-    public class BarManager : Component, ISupportInitialize
-    {
-        public BarManager(IContainer container) { if (container != null) container.Add(this); }
-        public List<Bar> Bars { get; } = new List<Bar>();
-        public List<BarManagerCategory> Categories { get; } = new List<BarManagerCategory>();
-        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public DockManager DockManager { get; set; }
-        public Control Form { get; set; }
-        public List<BarItem> Items { get; } = new List<BarItem>();
-        public int MaxItemId { get; set; }
-        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    public class PopupMenu : Component, ISupportInitialize
-    {
-        public PopupMenu(IContainer container) { if (container != null) container.Add(this); }
-        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
-        public BarManager Manager { get; set; }
-        public string Name { get; set; }
-        public void ShowPopup(Point screenPoint) { }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -230,17 +173,44 @@ namespace DevExpress.XtraBars.Docking
         public Helpers.ResizeDirection ResizeDirection { get; set; }
     }
 
-    public class ControlContainer : Panel { }
+    public class ControlContainer : Panel
+    {
+        public ControlContainer() { base.Dock = DockStyle.Fill; }
+    }
 
+    /// <summary>
+    /// A panel docked at its side (Dock) of the DockManager's Form. Visibility says whether it is
+    /// shown; Show() docks it there with OriginalSize, Hide() takes it away.
+    /// </summary>
     public class DockPanel : Panel
     {
+        private DockVisibility mVisibility = DockVisibility.Visible;
+
         public new DockingStyle Dock { get; set; }
         public Guid ID { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public Size OriginalSize { get; set; }
         public DockingStyle SavedDock { get; set; }
         public int SavedIndex { get; set; }
-        public DockVisibility Visibility { get; set; }
+
+        public DockVisibility Visibility
+        {
+            get { return mVisibility; }
+            set
+            {
+                mVisibility = value;
+                if (value != DockVisibility.Hidden)
+                {
+                    base.Dock = Dock == DockingStyle.Float ? DockStyle.None : (DockStyle)Enum.Parse(typeof(DockStyle), Dock.ToString());
+                    if (OriginalSize != Size.Empty) Size = OriginalSize;
+                }
+                base.Visible = value != DockVisibility.Hidden;
+            }
+        }
+
+        public new bool Visible { get { return mVisibility != DockVisibility.Hidden; } set { Visibility = value ? DockVisibility.Visible : DockVisibility.Hidden; } }
+        public new void Show() { Visible = true; }
+        public new void Hide() { Visible = false; }
     }
 
     public class DockPanelCancelEventArgs : CancelEventArgs { }
@@ -248,6 +218,10 @@ namespace DevExpress.XtraBars.Docking
     public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
     public delegate void StartSizingEventHandler(object sender, StartSizingEventArgs e);
 
+    /// <summary>
+    /// Puts its panels into Form when its initialisation ends, in front of (docked inside) the
+    /// controls whose types TopZIndexControls names, so the toolbars stay outermost.
+    /// </summary>
     public class DockManager : Component, ISupportInitialize
     {
         public DockManager(IContainer container) { if (container != null) container.Add(this); }
@@ -255,9 +229,27 @@ namespace DevExpress.XtraBars.Docking
         public List<DockPanel> HiddenPanels { get; } = new List<DockPanel>();
         public BarManager MenuManager { get; set; }
         public List<string> TopZIndexControls { get; } = new List<string>();
+#pragma warning disable 67 // The stand-in offers no docking or sizing by the user, so nothing raises these.
         public event DockPanelCancelEventHandler StartDocking;
         public event StartSizingEventHandler StartSizing;
+#pragma warning restore 67
         public void BeginInit() { }
-        public void EndInit() { }
+
+        public void EndInit()
+        {
+            if (Form == null) return;
+            foreach (DockPanel panel in HiddenPanels)
+            {
+                Form.Controls.Add(panel);
+                for (int i = 0; i < Form.Controls.Count; i++)
+                {
+                    if (TopZIndexControls.Contains(Form.Controls[i].GetType().FullName))
+                    {
+                        Form.Controls.SetChildIndex(panel, i);
+                        break;
+                    }
+                }
+            }
+        }
     }
 }

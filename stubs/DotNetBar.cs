@@ -1,5 +1,5 @@
 // Stand-in for DevComponents.DotNetBar (SuperTooltip and ButtonItem), which no registry serves.
-// It holds only the types and members that RequirementDialogNet uses.
+// It holds only the types and members that RequirementDialogNet uses, built on System.Windows.Forms.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,9 +35,16 @@ namespace DevComponents.DotNetBar
     public delegate void SuperTooltipEventHandler(object sender, SuperTooltipEventArgs e);
     public delegate void MarkupLinkClickEventHandler(object sender, MarkupLinkClickEventArgs e);
 
+    /// <summary>
+    /// Keeps one SuperTooltipInfo per control. ShowTooltip raises BeforeTooltipDisplay, whose
+    /// handler may move Location, then shows the info's header, body and footer in a borderless
+    /// window there; a click on the footer raises MarkupLinkClick.
+    /// </summary>
     public class SuperTooltip : Component
     {
-        private readonly Dictionary<object, SuperTooltipInfo> mInfos = new Dictionary<object, SuperTooltipInfo>();
+        private readonly Dictionary<Control, SuperTooltipInfo> mInfos = new Dictionary<Control, SuperTooltipInfo>();
+        private TooltipWindow mWindow;
+
         public string LicenseKey { get; set; }
         public int MaximumWidth { get; set; }
         public event SuperTooltipEventHandler BeforeTooltipDisplay;
@@ -48,9 +55,84 @@ namespace DevComponents.DotNetBar
             SuperTooltipInfo info;
             return mInfos.TryGetValue(control, out info) ? info : null;
         }
+
         public void SetSuperTooltip(Control control, SuperTooltipInfo info) { mInfos[control] = info; }
-        public void ShowTooltip(Control control) { }
-        public void HideTooltip() { }
+
+        public void ShowTooltip(Control control)
+        {
+            SuperTooltipInfo info = GetSuperTooltip(control);
+            if (info == null) return;
+            SuperTooltipEventArgs e = new SuperTooltipEventArgs();
+            e.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y + 20);
+            if (BeforeTooltipDisplay != null) BeforeTooltipDisplay(this, e);
+            if (mWindow == null || mWindow.IsDisposed) mWindow = new TooltipWindow(this);
+            mWindow.ShowInfo(info, e.Location, MaximumWidth > 0 ? MaximumWidth : 400);
+        }
+
+        public void HideTooltip()
+        {
+            if (mWindow != null && !mWindow.IsDisposed) mWindow.Hide();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && mWindow != null) mWindow.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void OnFooterClick()
+        {
+            if (MarkupLinkClick != null) MarkupLinkClick(this, new MarkupLinkClickEventArgs());
+        }
+
+        private sealed class TooltipWindow : Form
+        {
+            private readonly Label mHeader = new Label();
+            private readonly Label mBody = new Label();
+            private readonly Label mFooter = new Label();
+
+            public TooltipWindow(SuperTooltip owner)
+            {
+                FormBorderStyle = FormBorderStyle.None;
+                ShowInTaskbar = false;
+                StartPosition = FormStartPosition.Manual;
+                TopMost = true;
+                mHeader.Font = new Font(Font, FontStyle.Bold);
+                mFooter.Font = new Font(Font, FontStyle.Underline);
+                mFooter.ForeColor = Color.Blue;
+                mFooter.Cursor = Cursors.Hand;
+                mFooter.Click += delegate { owner.OnFooterClick(); };
+                Controls.AddRange(new Control[] { mHeader, mBody, mFooter });
+            }
+
+            protected override bool ShowWithoutActivation { get { return true; } }
+
+            public void ShowInfo(SuperTooltipInfo info, Point location, int maximumWidth)
+            {
+                BackColor = info.Color == eTooltipColor.Yellow ? Color.LightYellow
+                    : info.Color == eTooltipColor.Office2003 ? Color.FromArgb(227, 239, 255) : SystemColors.Info;
+                mHeader.Text = info.HeaderText;
+                mBody.Text = info.BodyText;
+                mFooter.Text = info.FooterText;
+                int width = 0, y = 4;
+                foreach (Label label in new[] { mHeader, mBody, mFooter })
+                {
+                    Size size = TextRenderer.MeasureText(label.Text ?? "", label.Font, new Size(maximumWidth - 8, int.MaxValue), TextFormatFlags.WordBreak);
+                    label.SetBounds(4, y, Math.Min(size.Width, maximumWidth - 8), size.Height);
+                    width = Math.Max(width, label.Width);
+                    y += size.Height + 4;
+                }
+                ClientSize = new Size(width + 8, y);
+                Location = location;
+                Show();
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+            }
+        }
     }
 
     public class ButtonItem : Component
