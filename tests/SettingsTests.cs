@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Divelements.SandGrid;
@@ -22,17 +23,22 @@ namespace RequirementDialogNet.Tests
             }
         }
 
-        /// <summary>Calls a protected On* method, as the control's own input handling does.</summary>
-        private static void Raise(Control target, Type declaring, string method, EventArgs e)
+        /// <summary>Calls a protected On*, as user input does.</summary>
+        private static void Raise(Control target, string method, EventArgs e)
         {
-            declaring.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
+        }
+
+        private static MouseEventArgs Mouse(MouseButtons button, Point p)
+        {
+            return new MouseEventArgs(button, 1, p.X, p.Y, 0);
         }
 
         private static void Click(Control grid, Point gridPoint)
         {
             Point p = ((SandGridBase)grid).PointFromGrid(gridPoint);
-            Raise(grid, typeof(Control), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
-            Raise(grid, typeof(Control), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            Raise(grid, "OnMouseDown", Mouse(MouseButtons.Left, p));
+            Raise(grid, "OnMouseUp", Mouse(MouseButtons.Left, p));
         }
 
         /// <summary>The row's check box sits just left of its first cell's content.</summary>
@@ -42,46 +48,43 @@ namespace RequirementDialogNet.Tests
             Click(grid, new Point(content.X - 8, content.Y + 4));
         }
 
+        /// <summary>Clicks the tool strip entry that the bar manager made for item.</summary>
+        private static void Click(Control root, DevExpress.XtraBars.BarItem item)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is ToolStrip)
+                    foreach (ToolStripItem link in ((ToolStrip)c).Items)
+                        if (link.Tag == item) link.PerformClick();
+                Click(c, item);
+            }
+        }
+
         private static NameQualifierPair Pair(string name)
         {
             return new NameQualifierPair { Name = name, Qualifier = name + "Q" };
         }
 
         [Fact]
-        public void UserEditOfPrefixRaisesSettingsChangedButSetPrefixIDDoesNot()
+        public void UserChangesRaiseSettingsChangedButSettersDoNot()
         {
             WithControl(control =>
             {
-                List<SettingsChangedArgs.eType> changes = new List<SettingsChangedArgs.eType>();
-                control.SettingsChanged += (s, e) => changes.Add(e.Type);
-                control.SettingsView.SetPrefixID("REQ_");
-                Assert.Empty(changes);
-
-                control.SettingsControl.textBoxIDPrefix.Text = "SYS_";
-                Assert.Equal(SettingsChangedArgs.eType.PrefixId, Assert.Single(changes));
-                Assert.Equal("SYS_", control.SettingsView.GetPrefixID());
-            });
-        }
-
-        [Fact]
-        public void UserChoiceOfVariantRaisesSettingsChangedAndSelectByNameDoesNot()
-        {
-            WithControl(control =>
-            {
-                List<SettingsChangedArgs.eType> changes = new List<SettingsChangedArgs.eType>();
+                var changes = new List<SettingsChangedArgs.eType>();
                 control.SettingsChanged += (s, e) => changes.Add(e.Type);
                 ISettingsView view = control.SettingsView;
+                view.SetPrefixID("REQ_");
                 view.FillVariantList(new List<NameQualifierPair> { Pair("Base"), Pair("Sport") });
-                view.FillDataTypeList(new List<NameQualifierPair> { Pair("UINT8") });
                 view.SelectVariantByName("Base");
                 Assert.Empty(changes);
                 Assert.Null(view.GetSelectedDataType());
 
+                control.SettingsControl.textBoxIDPrefix.Text = "SYS_";
                 ComboBox variants = control.SettingsControl.comboBoxVariant;
                 variants.SelectedIndex = 1;
-                Raise(variants, typeof(ComboBox), "OnSelectionChangeCommitted", EventArgs.Empty);
-                Assert.Equal(SettingsChangedArgs.eType.Variant, Assert.Single(changes));
-                Assert.Equal("Sport", view.GetSelectedVariant().Name);
+                Raise(variants, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Assert.Equal(new[] { SettingsChangedArgs.eType.PrefixId, SettingsChangedArgs.eType.Variant }, changes.ToArray());
+                Assert.Equal("SYS_", view.GetPrefixID());
                 Assert.Equal("SportQ", view.GetSelectedVariant().Qualifier);
             });
         }
@@ -91,7 +94,7 @@ namespace RequirementDialogNet.Tests
         {
             WithControl(control =>
             {
-                List<GridRow> checks = new List<GridRow>();
+                var checks = new List<GridRow>();
                 control.DiagClassRelevanceCheck += (s, e) => checks.Add(e.Row);
                 control.SettingsView.AddDiagClassRelevance("Body", true);
                 RelevantDiagnosticClassList list = control.SettingsControl.RelevantDiagnosticClassList();
@@ -109,66 +112,57 @@ namespace RequirementDialogNet.Tests
         }
 
         [Fact]
-        public void SelectingTheFirstColumnRowDisablesMoveUp()
+        public void ColumnViewRaisesItsEventsAndTheBarFollowsTheSelection()
         {
             WithControl(control =>
             {
-                int selectionChanges = 0;
-                control.ColumnCustomizeSelectionChanged += (s, e) => selectionChanges++;
+                var events = new List<string>();
+                control.ColumnCustomizeSelectionChanged += (s, e) => events.Add("selection");
+                control.ColumnCustomizeCheck += (s, e) => events.Add("check " + e.Row.Cells[0].Text);
+                control.ColumnCustomizeUpDown += (s, e) => events.Add("up " + e.Up);
                 control.RequirementColumnCustomizeView.ReArrangeColumns(new List<ColumnInfoLightWeight> {
                     new ColumnInfoLightWeight { Tag = "name", Name = "Name", Visible = true },
                     new ColumnInfoLightWeight { Tag = StringList.PropPrefix + "Owner", Name = "Owner" } });
                 RequirementColumnCustomizeView view = control.ColumnCustomizeControl.requirementColumnCustomizeView;
                 Rectangle first = view.Rows[0].Cells[0].Bounds;
                 Click(view, new Point(first.X + first.Width / 2, first.Y + first.Height / 2));
-                Assert.True(selectionChanges > 0);
+                ClickCheckBox(view, view.Rows[1]);
 
                 control.EnableListColumnCustomizeView();
                 ColumCustomizeControl columns = control.ColumnCustomizeControl;
-                Assert.False(columns.barBtnMoveUp.Enabled);
-                Assert.True(columns.barBtnMoveDown.Enabled);
-                Assert.False(columns.barBtnDelete.Enabled);
-                Assert.True(columns.barBtnNewProperty.Enabled);
+                Assert.False(columns.barBtnMoveUp.Enabled || columns.barBtnDelete.Enabled);
+                Assert.True(columns.barBtnMoveDown.Enabled && columns.barBtnNewProperty.Enabled);
+                Click(columns, columns.barBtnMoveDown);
+
+                control.CulomnCustomizeBeforeEdit += (s, e) => events.Add("before");
+                control.CulomnCustomizeAfterEdit += (s, e) => events.Add("after " + e.EditText);
+                Point owner = view.PointFromGrid(view.Rows[1].Cells[0].ContentBounds.Location);
+                Raise(view, "OnMouseDoubleClick", Mouse(MouseButtons.Left, owner + new Size(4, 4)));
+                view.Controls.OfType<TextBox>().Single().Text = "Holder";
+                Raise(view, "OnLeave", EventArgs.Empty);
+                control.ContextMenuColumnCustomize += (s, e) => events.Add("menu " + e.Button);
+                Raise(view, "OnMouseUp", Mouse(MouseButtons.Left, Point.Empty));
+                Raise(view, "OnMouseUp", Mouse(MouseButtons.Right, Point.Empty));
+                Assert.Equal(new[] { "selection", "check Owner", "up False", "before", "after Holder", "menu Right" }, events);
             });
         }
 
         [Fact]
-        public void ColumnCheckRaisesColumnCustomizeCheck()
+        public void TreeBarButtonsRaiseSelectRootAndListModeForTheWiredTree()
         {
             WithControl(control =>
             {
-                List<GridRow> checks = new List<GridRow>();
-                control.ColumnCustomizeCheck += (s, e) => checks.Add(e.Row);
-                control.RequirementColumnCustomizeView.ReArrangeColumns(new List<ColumnInfoLightWeight> {
-                    new ColumnInfoLightWeight { Tag = "name", Name = "Name", Visible = true } });
-                RequirementColumnCustomizeView view = control.ColumnCustomizeControl.requirementColumnCustomizeView;
-                ClickCheckBox(view, view.Rows[0]);
-                Assert.Same(view.Rows[0], Assert.Single(checks));
-            });
-        }
+                var events = new List<string>();
+                control.SelectRoot += (s, e) => events.Add("root");
+                control.ListMode += (s, e) => events.Add("recursive " + e.Recursive);
+                RequirementsTreeBar bar = control.RequirementsControl.requirementsTreeBar1;
+                Assert.Same(control.RequirementsControl.requirementsTree1, control.RequirementTree);
+                Assert.Same(bar, control.RequirementsControl.requirementsTree1.Parent);
 
-        [Fact]
-        public void RightClickInColumnCustomizeViewRaisesContextMenuColumnCustomize()
-        {
-            WithControl(control =>
-            {
-                List<MouseButtons> clicks = new List<MouseButtons>();
-                control.ContextMenuColumnCustomize += (s, e) => clicks.Add(e.Button);
-                Control view = (Control)control.RequirementColumnCustomizeView;
-                Raise(view, typeof(Control), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Raise(view, typeof(Control), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-                Assert.Equal(MouseButtons.Right, Assert.Single(clicks));
-            });
-        }
-
-        [Fact]
-        public void RequirementTreeIsTheTreeRequirementsControlWires()
-        {
-            WithControl(control =>
-            {
-                RequirementsTree tree = control.RequirementsControl.requirementsTree1;
-                Assert.Same(tree, control.RequirementTree);
-                Assert.Same(control.RequirementsControl.requirementsTreeBar1, tree.Parent);
+                Click(bar, bar.barBtnShowAll);
+                Click(bar, bar.barBtnShowRecursive);
+                Click(bar, bar.barBtnShowOnlyChildren);
+                Assert.Equal(new[] { "root", "recursive True", "recursive False" }, events);
             });
         }
     }
