@@ -74,7 +74,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateToolStripItem(LinkPersistInfo link, bool inMenu)
         {
             ToolStripItem item = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            item.Click += delegate { OnClick(); };
+            item.Click += delegate { if (mEnabled) OnClick(); };
             return item;
         }
 
@@ -121,7 +121,7 @@ namespace DevExpress.XtraBars
                 return base.CreateToolStripItem(link, inMenu);
             ToolStripSplitButton button = new ToolStripSplitButton();
             button.DropDown = DropDownControl.Menu;
-            button.ButtonClick += delegate { OnClick(); };
+            button.ButtonClick += delegate { if (Enabled) OnClick(); };
             return button;
         }
     }

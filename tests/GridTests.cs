@@ -156,6 +156,7 @@ namespace RequirementDialogNet.Tests
         public void TreeRaisesTreeSelectAndAfterTreeEdit()
         {
             ShowMain();
+            mMain.RequirementsControl.barBtnShowTree.Checked = true; // the tree panel starts hidden
             RequirementsTree tree = (RequirementsTree)mMain.RequirementTree;
             tree.Size = new Size(300, 300);
             IRequirementTreeView view = tree;
