@@ -274,6 +274,7 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public string BarName { get; set; }
+        public string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
@@ -318,7 +319,7 @@ namespace DevExpress.XtraBars
             foreach (Bar bar in bars)
             {
                 ToolStrip strip = new ToolStrip();
-                strip.Text = bar.BarName;
+                strip.Text = bar.Text ?? bar.BarName;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Dock = DockStyle.Top;
                 LinkPersistInfo.AddLinks(strip.Items, bar.LinksPersistInfo, false);

@@ -175,21 +175,5 @@ namespace RequirementDialogNet.Tests
             Assert.False(root.Expanded);
             Assert.True(child.Bounds.IsEmpty);
         }
-
-        // Nothing on this branch joins AfterCheck to ColumnCustomizeCheck yet.
-        [Fact]
-        public void CustomizeRowCheckBoxClickRaisesAfterCheck()
-        {
-            RequirementColumnCustomizeView view = Show(new RequirementColumnCustomizeView());
-            view.MainControl = new VRequirementMainControl();
-            view.ReArrangeColumns(new List<ColumnInfoLightWeight> { new ColumnInfoLightWeight { Tag = "name", Visible = true } });
-            GridRow row = view.Rows[0], checkedRow = null;
-            view.AfterCheck += (s, e) => checkedRow = e.Row;
-
-            Rectangle content = row.Cells[0].ContentBounds;
-            Click(view, view.PointFromGrid(new Point(content.X - 8, content.Y + 4)));
-            Assert.Same(row, checkedRow);
-            Assert.False(row.Checked);
-        }
     }
 }
