@@ -1,5 +1,7 @@
 namespace RequirementDialogNet
 {
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Divelements.SandGrid;
@@ -74,6 +76,40 @@ using Divelements.SandGrid;
                 loc.Y = mousePos.Y + 20;
             }
             return loc;
+        }
+
+        /// <summary>
+        /// Expands every ancestor of the row, then scrolls it into view; a row under a collapsed
+        /// parent could not be scrolled into view otherwise.
+        /// </summary>
+        /// <param name="row">Grid row</param>
+        public static void ExpandParentsAndEnsureVisible(GridRow row)
+        {
+            for (GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
+            {
+                parentRow.Expanded = true;
+            }
+            row.EnsureVisible();
+        }
+
+        /// <summary>
+        /// The diagnostic objects that the elements carry in their Tags, each once, in the
+        /// elements' order. A row and its cells carry the same object.
+        /// </summary>
+        /// <param name="elements">Selected grid elements</param>
+        /// <returns>List of diagnostic objects</returns>
+        public static List<DiagnosticObjectLightWeight> GetDiagnosticObjects(IEnumerable elements)
+        {
+            List<DiagnosticObjectLightWeight> list = new List<DiagnosticObjectLightWeight>();
+            foreach (GridElement element in elements)
+            {
+                DiagnosticObjectLightWeight diagObj = element.Tag as DiagnosticObjectLightWeight;
+                if (diagObj != null && !list.Contains(diagObj))
+                {
+                    list.Add(diagObj);
+                }
+            }
+            return list;
         }
     }
 }

@@ -96,17 +96,7 @@ namespace RequirementDialogNet.Dialogs
         //--------------------------------------------------------------
         public List<DiagnosticObjectLightWeight> GetSelectedObjects()
         {
-            List<DiagnosticObjectLightWeight> list = new List<DiagnosticObjectLightWeight>();
-            foreach (GridElement element in SelectedElements)
-            {
-                DiagnosticObjectLightWeight diagObj = element.Tag as DiagnosticObjectLightWeight;
-                // A row and its cells carry the same object, which is listed once.
-                if (diagObj != null && !list.Contains(diagObj))
-                {
-                    list.Add(diagObj);
-                }
-            }
-            return list;
+            return SandGridHelper.GetDiagnosticObjects(SelectedElements);
         }
 
         //-----------------------------------------------------------
@@ -121,14 +111,7 @@ namespace RequirementDialogNet.Dialogs
             {
                 // SelectElement selects the cell alone and focuses it.
                 SelectElement(row.Cells[0]);
-
-                // Every ancestor is expanded before EnsureVisible, otherwise a row under a
-                // collapsed parent could not be scrolled into view.
-                for (GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
-                {
-                    parentRow.Expanded = true;
-                }
-                row.EnsureVisible();
+                SandGridHelper.ExpandParentsAndEnsureVisible(row);
             }
         }
 

@@ -122,13 +122,7 @@ namespace RequirementDialogNet.Dialogs
             if (row != null)
             {
                 SelectElement(row);
-                // Every ancestor is expanded before EnsureVisible, otherwise a row under a
-                // collapsed parent could not be scrolled into view.
-                for (GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
-                {
-                    parentRow.Expanded = true;
-                }
-                row.EnsureVisible();
+                SandGridHelper.ExpandParentsAndEnsureVisible(row);
             }
         }
 
@@ -142,16 +136,7 @@ namespace RequirementDialogNet.Dialogs
         //--------------------------------------------------------------
         public List<DiagnosticObjectLightWeight> GetSelectedDiagnosticObjectList()
         {
-            List<DiagnosticObjectLightWeight> list = new List<DiagnosticObjectLightWeight>();
-            foreach (GridElement element in SelectedElements)
-            {
-                DiagnosticObjectLightWeight diagObj = element.Tag as DiagnosticObjectLightWeight;
-                if (diagObj != null && !list.Contains(diagObj))
-                {
-                    list.Add(diagObj);
-                }
-            }
-            return list;
+            return SandGridHelper.GetDiagnosticObjects(SelectedElements);
         }
 
         //--------------------------------------------------------------
