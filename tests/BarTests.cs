@@ -28,19 +28,7 @@ namespace RequirementDialogNet.Tests
 
         private static T Field<T>(object owner, string name) { return (T)owner.GetType().GetField(name, Any).GetValue(owner); }
 
-        private static ToolStripItem Link(Control root, BarItem item)
-        {
-            foreach (Control c in root.Controls)
-            {
-                ToolStripItem found = !(c is ToolStrip) ? Link(c, item) : ((ToolStrip)c).Items.Cast<ToolStripItem>()
-                    .SelectMany(i => new[] { i }.Concat((i as ToolStripDropDownItem)?.DropDownItems.Cast<ToolStripItem>() ?? new ToolStripItem[0]))
-                    .FirstOrDefault(i => i.Tag == item);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
-        private ToolStripItem Link(object owner, string field) { return Link(mMain, Field<BarItem>(owner, field)); }
+        private ToolStripItem Link(object owner, string field) { return Ui.Link(mMain, Field<BarItem>(owner, field)); }
 
         private void Click(object owner, string field) { Link(owner, field).PerformClick(); }
 
@@ -85,9 +73,9 @@ namespace RequirementDialogNet.Tests
         {
             string got = null;
             mMain.FilterTextChanged += (s, e) => got = e.Source + ":" + e.Text;
-            Link(mMain, mMain.RequirementsControl.barEditFilter).Text = "abc";
+            Ui.Link(mMain, mMain.RequirementsControl.barEditFilter).Text = "abc";
             Assert.Equal("Requirements:abc", got);
-            Link(mMain, mMain.DiagnosticObjectsControl.barEditItem1).Text = "x";
+            Ui.Link(mMain, mMain.DiagnosticObjectsControl.barEditItem1).Text = "x";
             Assert.Equal("DiagObjects:x", got);
         }
 
@@ -99,12 +87,12 @@ namespace RequirementDialogNet.Tests
             mMain.ComboBoxStatusFilterReq += (s, e) => got = e.Text;
             ToolStripItem clear = Link(reqs, "barBtnClearFilter");
 
-            Link(mMain, reqs.barBtnFilterShowConflict).PerformClick();
+            Ui.Link(mMain, reqs.barBtnFilterShowConflict).PerformClick();
             Assert.Equal(StringList.LinkedWithConflict, got);
-            Assert.Same(reqs.barBtnFilterShowConflict.ImageOptions.Image, Link(mMain, reqs.barBtnResetFilter).Image);
+            Assert.Same(reqs.barBtnFilterShowConflict.ImageOptions.Image, Ui.Link(mMain, reqs.barBtnResetFilter).Image);
             Assert.True(clear.Enabled && mMain.IsAnyListFilterActive());
             mMain.EnableListView(new MenuHelper());
-            Assert.False(Link(mMain, reqs.barBtnMoveLeft).Available || Link(mMain, reqs.barBtnMoveRight).Available);
+            Assert.False(Ui.Link(mMain, reqs.barBtnMoveLeft).Available || Ui.Link(mMain, reqs.barBtnMoveRight).Available);
 
             clear.PerformClick();
             Assert.Equal("", got);
@@ -118,7 +106,7 @@ namespace RequirementDialogNet.Tests
             string got = null;
             mMain.ComboBoxStatusFilterDO += (s, e) => got = e.Text;
             BarCheckItem dangling = Field<BarCheckItem>(diag, "barBtnShowUnlinkedNotSatisfied");
-            Link(mMain, dangling).PerformClick();
+            Ui.Link(mMain, dangling).PerformClick();
             Assert.Equal(StringList.DanglingReferences, got);
             Assert.True(dangling.Checked && !Field<BarCheckItem>(diag, "barBtnShowAll").Checked && Link(diag, "barBtnClearFilter").Enabled);
         }
@@ -150,10 +138,10 @@ namespace RequirementDialogNet.Tests
             mMain.RequirementListView.Add(new TestRequirement("ReqA", "Data") { DiffTooltip = "changed" }, null, null);
             Rectangle row = list.Rows[0].Bounds;
             Cursor.Position = list.PointToScreen(list.PointFromGrid(new Point(row.X + 20, row.Y + row.Height / 2)));
-            typeof(Control).GetMethod("OnMouseMove", Any).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0) });
+            Ui.Raise(list, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
 
             Form tip = Application.OpenForms.Cast<Form>().Single(f => f.Visible && f.Controls.Cast<Control>().Any(c => c.Text == "ReqA"));
-            typeof(Control).GetMethod("OnClick", Any).Invoke(tip.Controls[2], new object[] { EventArgs.Empty });
+            Ui.Raise(tip.Controls[2], "OnClick", EventArgs.Empty);
             Assert.False(mMain.GetShowToolTip() || tip.Visible);
         }
     }

@@ -1,28 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Divelements.SandGrid;
 using Divelements.SandGrid.Specialized;
 using RequirementDialogNet.Dialogs;
 using Xunit;
+using static RequirementDialogNet.Tests.Ui;
 
 namespace RequirementDialogNet.Tests
 {
     public class DiagnosticObjectTests
     {
-        private static void WithControl(Action<VRequirementMainControl> test)
-        {
-            using (Form form = new Form())
-            {
-                var control = new VRequirementMainControl();
-                form.Controls.Add(control);
-                form.Show();
-                test(control);
-            }
-        }
-
         private static DiagnosticObjectLightWeight DO(string name, string type) => new DiagnosticObjectLightWeight(name, type);
 
         [Fact]
@@ -122,7 +111,7 @@ namespace RequirementDialogNet.Tests
                 var click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + 2, 0);
                 foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
                 {
-                    typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    Raise(grid, name, click);
                 }
                 Assert.Equal(StringPrefix.Service + "A", edit.Tag);
                 Assert.Equal("false", edit.EditText);

@@ -5,30 +5,17 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using RequirementDialogNet.Dialogs;
 using Xunit;
+using static RequirementDialogNet.Tests.Ui;
 
 namespace RequirementDialogNet.Tests
 {
     public class MenuAndKeyTests
     {
-        private static void Raise(Control control, string onMethod, EventArgs e)
-        {
-            control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-        }
-
-        private static VRequirementMainControl Show(Form form)
-        {
-            VRequirementMainControl control = new VRequirementMainControl();
-            form.Controls.Add(control);
-            form.Show();
-            return control;
-        }
-
         [Fact]
         public void EnableListViewEnablesTheEditButtonsTheMenuHelperAllows()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 RequirementsControl rc = control.RequirementsControl;
                 MenuHelper helper = new MenuHelper();
                 helper.bDelete = true;
@@ -50,15 +37,14 @@ namespace RequirementDialogNet.Tests
                 control.EnableListView(new MenuHelper());
                 Assert.False(rc.barBtnDelete.Enabled);
                 Assert.False(rc.barBtnMoveLeft.Enabled);
-            }
+            });
         }
 
         [Fact]
         public void ListContextMenuEntriesRaiseTheirEvents()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 Cursor.Position = new Point(0, 0); // off the list's column headers
                 MenuHelper helper = new MenuHelper();
                 helper.EnableAllCreation(true);
@@ -87,15 +73,14 @@ namespace RequirementDialogNet.Tests
 
                 Assert.Equal(new[] { "Create eDtc eList", "Copy eList", "Delete", "SetTodo", "UnsetTodo", "MoveLeft",
                     "Cut", "Paste", "Link Link", "Link UnlinkReq", "Link SelectLinkedDO", "Sync True" }, raised.ToArray());
-            }
+            });
         }
 
         [Fact]
         public void MagicBarClickCreatesATextRequirementFromTheMagicLine()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 CreateEventArgs created = null;
                 control.CreateObject += (s, e) => created = e;
                 RequirementsListView list = control.RequirementsControl.requirementsListView;
@@ -107,21 +92,20 @@ namespace RequirementDialogNet.Tests
                 Raise(list, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
                 Assert.Equal(eRequirementType.eText, created.Type);
                 Assert.Equal(eCreationMode.eMagicLine, created.Mode);
-            }
+            });
         }
 
         [Fact]
         public void EnableListViewHidesTheMoveButtonsWhileATextFilterIsSet()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 RequirementsControl rc = control.RequirementsControl;
                 rc.barEditFilter.EditValue = "abc";
                 control.EnableListView(new MenuHelper());
                 Assert.Equal(BarItemVisibility.Never, rc.barBtnMoveLeft.Visibility);
                 Assert.Equal(BarItemVisibility.Never, rc.barBtnMoveRight.Visibility);
-            }
+            });
         }
 
         [Fact]
@@ -140,9 +124,8 @@ namespace RequirementDialogNet.Tests
         [Fact]
         public void ListKeysRaiseKeyDownListAndPropertyAndDiagnosticObjectKeysKeyDownReq()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 Keys list = Keys.None, req = Keys.None;
                 control.KeyDownList += (s, e) => list = e.KeyData;
                 control.KeyDownReq += (s, e) => req = e.KeyData;
@@ -157,15 +140,14 @@ namespace RequirementDialogNet.Tests
                 Raise(control.DiagnosticObjectsControl.diagnosticObjectMappingList1, "OnKeyDown", new KeyEventArgs(Keys.Down));
                 Assert.Equal(Keys.Down, req);
                 Assert.Equal(Keys.Delete, list);
-            }
+            });
         }
 
         [Fact]
         public void OnlyCtrlCPreviewedOnTheListRaisesKeyDownList()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = Show(form);
                 int count = 0;
                 Keys keys = Keys.None;
                 control.KeyDownList += (s, e) => { count++; keys = e.KeyData; };
@@ -178,7 +160,7 @@ namespace RequirementDialogNet.Tests
                 Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Control | Keys.C));
                 Assert.Equal(1, count);
                 Assert.Equal(Keys.Control | Keys.C, keys);
-            }
+            });
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using RequirementDialogNet.Dialogs;
 using Xunit;
+using static RequirementDialogNet.Tests.Ui;
 
 namespace RequirementDialogNet.Tests
 {
@@ -12,11 +13,8 @@ namespace RequirementDialogNet.Tests
         [Fact]
         public void MainControlLaysOutAndCaptionsItsToolbarsFromTheResx()
         {
-            using (Form form = new Form())
+            WithControl(control =>
             {
-                VRequirementMainControl control = new VRequirementMainControl();
-                form.Controls.Add(control);
-                form.Show();
                 RequirementsControl rc = control.RequirementsControl;
                 DiagnosticObjectsControl doc = control.DiagnosticObjectsControl;
 
@@ -31,7 +29,7 @@ namespace RequirementDialogNet.Tests
                 Assert.Equal(DockStyle.Top, doc.barDockControlTop.Dock);
                 // The DO filter button starts with the caption of its "Show all" entry.
                 Assert.Equal("Show all", doc.barBtnFilterDropdown.Caption);
-            }
+            });
         }
 
         [Fact]

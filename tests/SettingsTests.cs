@@ -2,33 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Divelements.SandGrid;
 using RequirementDialogNet.Dialogs;
 using Xunit;
+using static RequirementDialogNet.Tests.Ui;
 
 namespace RequirementDialogNet.Tests
 {
     public class SettingsTests
     {
-        private static void WithControl(Action<VRequirementMainControl> test)
-        {
-            using (Form form = new Form())
-            {
-                VRequirementMainControl control = new VRequirementMainControl();
-                form.Controls.Add(control);
-                form.Show();
-                test(control);
-            }
-        }
-
-        /// <summary>Calls a protected On*, as user input does.</summary>
-        private static void Raise(Control target, string method, EventArgs e)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
-        }
-
         private static MouseEventArgs Mouse(MouseButtons button, Point p)
         {
             return new MouseEventArgs(button, 1, p.X, p.Y, 0);
@@ -46,18 +29,6 @@ namespace RequirementDialogNet.Tests
         {
             Rectangle content = row.Cells[0].ContentBounds;
             Click(grid, new Point(content.X - 8, content.Y + 4));
-        }
-
-        /// <summary>Clicks the tool strip entry that the bar manager made for item.</summary>
-        private static void Click(Control root, DevExpress.XtraBars.BarItem item)
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is ToolStrip)
-                    foreach (ToolStripItem link in ((ToolStrip)c).Items)
-                        if (link.Tag == item) link.PerformClick();
-                Click(c, item);
-            }
         }
 
         private static NameQualifierPair Pair(string name)
@@ -132,7 +103,7 @@ namespace RequirementDialogNet.Tests
                 ColumCustomizeControl columns = control.ColumnCustomizeControl;
                 Assert.False(columns.barBtnMoveUp.Enabled || columns.barBtnDelete.Enabled);
                 Assert.True(columns.barBtnMoveDown.Enabled && columns.barBtnNewProperty.Enabled);
-                Click(columns, columns.barBtnMoveDown);
+                Ui.Link(columns, columns.barBtnMoveDown).PerformClick();
 
                 control.CulomnCustomizeBeforeEdit += (s, e) => events.Add("before");
                 control.CulomnCustomizeAfterEdit += (s, e) => events.Add("after " + e.EditText);
@@ -159,9 +130,9 @@ namespace RequirementDialogNet.Tests
                 Assert.Same(control.RequirementsControl.requirementsTree1, control.RequirementTree);
                 Assert.Same(bar, control.RequirementsControl.requirementsTree1.Parent);
 
-                Click(bar, bar.barBtnShowAll);
-                Click(bar, bar.barBtnShowRecursive);
-                Click(bar, bar.barBtnShowOnlyChildren);
+                Ui.Link(bar, bar.barBtnShowAll).PerformClick();
+                Ui.Link(bar, bar.barBtnShowRecursive).PerformClick();
+                Ui.Link(bar, bar.barBtnShowOnlyChildren).PerformClick();
                 Assert.Equal(new[] { "root", "recursive True", "recursive False" }, events);
             });
         }

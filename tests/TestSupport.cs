@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using RequirementDialogNet;
 
 namespace RequirementDialogNet.Tests
@@ -13,6 +15,42 @@ namespace RequirementDialogNet.Tests
         public TestRequirement(string name, string type)
             : base(name, name + "_ID", name + " description", type, false)
         {
+        }
+    }
+
+    public static class Ui
+    {
+        /// <summary>
+        /// Runs the test on a VRequirementMainControl shown in a Form, as a host places it.
+        /// </summary>
+        public static void WithControl(Action<VRequirementMainControl> test)
+        {
+            using (Form form = new Form())
+            {
+                VRequirementMainControl control = new VRequirementMainControl();
+                form.Controls.Add(control);
+                form.Show();
+                test(control);
+            }
+        }
+
+        /// <summary>Calls a protected On*, as user input does.</summary>
+        public static void Raise(Control target, string onMethod, EventArgs e)
+        {
+            target.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
+        }
+
+        /// <summary>The tool strip entry (also in a drop-down) that the bar manager made for item under root.</summary>
+        public static ToolStripItem Link(Control root, BarItem item)
+        {
+            foreach (Control c in root.Controls)
+            {
+                ToolStripItem found = !(c is ToolStrip) ? Link(c, item) : ((ToolStrip)c).Items.Cast<ToolStripItem>()
+                    .SelectMany(i => new[] { i }.Concat((i as ToolStripDropDownItem)?.DropDownItems.Cast<ToolStripItem>() ?? new ToolStripItem[0]))
+                    .FirstOrDefault(i => i.Tag == item);
+                if (found != null) return found;
+            }
+            return null;
         }
     }
 
