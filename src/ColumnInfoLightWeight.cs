@@ -20,5 +20,13 @@ namespace RequirementDialogNet
         {
             return Tag == null || !Tag.ToString().Contains(StringList.PropPrefix);
         }
+
+        /// <summary>
+        /// The Tag's text, which the column customising view's edit events carry.
+        /// </summary>
+        public override string ToString()
+        {
+            return Tag == null ? "" : Tag.ToString();
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace RequirementDialogNet
         private string mTag;
         private string mOldtext;
         private bool mList;
+        private bool mLostFocus;
         private IContainer components;
         private LostFocusTextBox mLostFocusTextBox;
         public MultiLineTextBox(
@@ -42,8 +43,11 @@ namespace RequirementDialogNet
         }
         public void LostFocus1()
         {
-            // Writes and notifies only on a real change, and the form closes either way. Once the
-            // cell holds the box's text, a repeat call reports nothing.
+            // Runs once: the closing form's text box loses focus and calls here again.
+            if (this.mLostFocus)
+                return;
+            this.mLostFocus = true;
+            // Writes and notifies only on a real change, and the form closes either way.
             if (this.mLostFocusTextBox.Text != this.mCurrentCell.Text)
             {
                 this.mCurrentCell.Text = this.mLostFocusTextBox.Text;
@@ -153,6 +157,10 @@ namespace RequirementDialogNet
                 switch (e.KeyCode)
                 {
                     case Keys.W:
+                        break;
+                    case Keys.Tab:
+                        // Ctrl+Tab reaches KeyDown, which commits, instead of moving the focus.
+                        e.IsInputKey = true;
                         break;
                     case Keys.C:
                         // Clipboard.SetText throws on an empty string, so copying needs a

@@ -123,6 +123,7 @@ namespace RequirementDialogNet
             args.EditText = e.Value.ToString();
 
             AfterTreeEdit(this, args);
+            e.Cancel = args.Cancel;
         }
 
         internal void requirementsListView_BeforeEdit(object sender, Divelements.SandGrid.GridBeforeEditEventArgs e)

@@ -108,6 +108,25 @@ namespace RequirementDialogNet.Tests
         }
 
         [Fact]
+        public void DescriptionEditorEndedWithEnterRaisesListAfterEditOnceAndCloses()
+        {
+            RequirementsListView list = ShowMain();
+            list.Add(new TestRequirement("A", "Data"), null, null);
+            GridCell description = list.Rows[0].Cells[3];
+            List<string> edits = new List<string>();
+            mMain.ListAfterEdit += (s, e) => edits.Add(e.Tag + "=" + e.EditText);
+
+            Click(list, Mid(list, description.Bounds));
+            Call(list, "OnMouseDoubleClick", Mouse(Mid(list, description.Bounds)));
+            MultiLineTextBox editor = Application.OpenForms.OfType<MultiLineTextBox>().Single();
+            editor.EditText = "New text";
+            Call(editor.Controls.OfType<TextBox>().Single(), "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(new[] { "description=New text" }, edits);
+            Assert.True(editor.IsDisposed);
+            Assert.Equal("New text", description.Text);
+        }
+
+        [Fact]
         public void HeaderClickSortsAndRaisesSort()
         {
             RequirementsListView list = ShowMain();
@@ -165,12 +184,13 @@ namespace RequirementDialogNet.Tests
             GridRow root = tree.Rows[0], child = root.NestedRows[0];
             List<string> events = new List<string>();
             mMain.TreeSelect += (s, e) => events.Add("select " + view.GetSelectedRequirement().Name);
-            mMain.AfterTreeEdit += (s, e) => events.Add("edit " + e.EditText);
+            mMain.AfterTreeEdit += (s, e) => { events.Add("edit " + e.EditText); e.Cancel = true; };
 
             Assert.True(child.Bounds.IsEmpty);
             view.Expand(null);
             Edit(tree, child.Bounds, "New");
             Assert.Equal(new[] { "select Child", "edit New" }, events);
+            Assert.Equal("Child", child.Cells[0].Text);
             Click(tree, tree.PointFromGrid(new Point(root.Cells[0].ContentBounds.X - 10, root.Bounds.Y + 5)));
             Assert.False(root.Expanded);
             Assert.True(child.Bounds.IsEmpty);

@@ -36,6 +36,13 @@ namespace RequirementDialogNet.Tests
             return new NameQualifierPair { Name = name, Qualifier = name + "Q" };
         }
 
+        private static List<ColumnInfoLightWeight> NameAndOwner()
+        {
+            return new List<ColumnInfoLightWeight> {
+                new ColumnInfoLightWeight { Tag = "name", Name = "Name", Visible = true },
+                new ColumnInfoLightWeight { Tag = StringList.PropPrefix + "Owner", Name = "Owner" } };
+        }
+
         [Fact]
         public void UserChangesRaiseSettingsChangedButSettersDoNot()
         {
@@ -52,8 +59,7 @@ namespace RequirementDialogNet.Tests
 
                 control.SettingsControl.textBoxIDPrefix.Text = "SYS_";
                 ComboBox variants = control.SettingsControl.comboBoxVariant;
-                variants.SelectedIndex = 1;
-                Raise(variants, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Raise(variants, "OnKeyDown", new KeyEventArgs(Keys.Down));
                 Assert.Equal(new[] { SettingsChangedArgs.eType.PrefixId, SettingsChangedArgs.eType.Variant }, changes.ToArray());
                 Assert.Equal("SYS_", view.GetPrefixID());
                 Assert.Equal("SportQ", view.GetSelectedVariant().Qualifier);
@@ -91,9 +97,7 @@ namespace RequirementDialogNet.Tests
                 control.ColumnCustomizeSelectionChanged += (s, e) => events.Add("selection");
                 control.ColumnCustomizeCheck += (s, e) => events.Add("check " + e.Row.Cells[0].Text);
                 control.ColumnCustomizeUpDown += (s, e) => events.Add("up " + e.Up);
-                control.RequirementColumnCustomizeView.ReArrangeColumns(new List<ColumnInfoLightWeight> {
-                    new ColumnInfoLightWeight { Tag = "name", Name = "Name", Visible = true },
-                    new ColumnInfoLightWeight { Tag = StringList.PropPrefix + "Owner", Name = "Owner" } });
+                control.RequirementColumnCustomizeView.ReArrangeColumns(NameAndOwner());
                 RequirementColumnCustomizeView view = control.ColumnCustomizeControl.requirementColumnCustomizeView;
                 Rectangle first = view.Rows[0].Cells[0].Bounds;
                 Click(view, new Point(first.X + first.Width / 2, first.Y + first.Height / 2));
@@ -106,7 +110,7 @@ namespace RequirementDialogNet.Tests
                 Ui.Link(columns, columns.barBtnMoveDown).PerformClick();
 
                 control.CulomnCustomizeBeforeEdit += (s, e) => events.Add("before");
-                control.CulomnCustomizeAfterEdit += (s, e) => events.Add("after " + e.EditText);
+                control.CulomnCustomizeAfterEdit += (s, e) => events.Add("after " + e.Tag + "=" + e.EditText);
                 Point owner = view.PointFromGrid(view.Rows[1].Cells[0].ContentBounds.Location);
                 Raise(view, "OnMouseDoubleClick", Mouse(MouseButtons.Left, owner + new Size(4, 4)));
                 view.Controls.OfType<TextBox>().Single().Text = "Holder";
@@ -114,7 +118,22 @@ namespace RequirementDialogNet.Tests
                 control.ContextMenuColumnCustomize += (s, e) => events.Add("menu " + e.Button);
                 Raise(view, "OnMouseUp", Mouse(MouseButtons.Left, Point.Empty));
                 Raise(view, "OnMouseUp", Mouse(MouseButtons.Right, Point.Empty));
-                Assert.Equal(new[] { "selection", "check Owner", "up False", "before", "after Holder", "menu Right" }, events);
+                Assert.Equal(new[] { "selection", "check Owner", "up False", "before", "after __Property__Owner=Holder", "menu Right" }, events);
+            });
+        }
+
+        [Fact]
+        public void RightMouseDownInTheColumnViewSelectsTheRowUnderThePointerAlone()
+        {
+            WithControl(control =>
+            {
+                control.ColumnCustomizeSelectionChanged += delegate { };
+                control.RequirementColumnCustomizeView.ReArrangeColumns(NameAndOwner());
+                control.RequirementColumnCustomizeView.SelectLastProperty();
+                RequirementColumnCustomizeView view = control.ColumnCustomizeControl.requirementColumnCustomizeView;
+                Cursor.Position = view.PointToScreen(view.PointFromGrid(view.Rows[0].Cells[0].Bounds.Location + new Size(4, 4)));
+                Raise(view, "OnMouseDown", Mouse(MouseButtons.Right, view.PointToClient(Cursor.Position)));
+                Assert.Equal("name", control.RequirementColumnCustomizeView.GetSelectedColumnInfos().Single().Tag);
             });
         }
 

@@ -91,6 +91,7 @@ namespace RequirementDialogNet.Dialogs
             this.requirementColumnCustomizeView.AfterCheck += new Divelements.SandGrid.GridRowCheckEventHandler(this.requirementColumnCustomizeView_AfterCheck);
             this.requirementColumnCustomizeView.BeforeEdit += new Divelements.SandGrid.GridBeforeEditEventHandler(this.requirementColumnCustomizeView_BeforeEdit);
             this.requirementColumnCustomizeView.AfterEdit += new Divelements.SandGrid.GridAfterEditEventHandler(this.requirementColumnCustomizeView_AfterEdit);
+            this.requirementColumnCustomizeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.requirementColumnCustomizeView_MouseDown);
             // 
             // gridColumnName
             // 
@@ -227,6 +228,15 @@ namespace RequirementDialogNet.Dialogs
         private void requirementColumnCustomizeView_AfterEdit(object sender, Divelements.SandGrid.GridAfterEditEventArgs e)
         {
             MainControl.requirementColumnCustomizeView_AfterEdit(sender, e);
+        }
+
+        private void requirementColumnCustomizeView_MouseDown(object sender, MouseEventArgs e)
+        {
+            // if the right button is clicked - select the row
+            if (e.Button == MouseButtons.Right)
+            {
+                requirementColumnCustomizeView.SelectToMousePosition();
+            }
         }
 
         private void barBtnMoveUp_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

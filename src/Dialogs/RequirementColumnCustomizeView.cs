@@ -260,7 +260,7 @@ namespace RequirementDialogNet.Dialogs
             {
                 // Clears other selections first, so exactly one row ends up selected.
                 mSandGridTableWrapper.RemoveCurrentSelections();
-                mSandGridTableWrapper.SelectRow(row);
+                mSandGridTableWrapper.SelectCell(row.Cells[0]);
             }
         }
 

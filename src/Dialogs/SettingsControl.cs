@@ -28,6 +28,10 @@ namespace RequirementDialogNet.Dialogs
         /// </summary>
         private bool mbSetPrefixID;
         /// <summary>
+        /// Set while the control fills the data type or variant box or selects in it by name.
+        /// </summary>
+        private bool mbSetComboBox;
+        /// <summary>
         /// Set by SetDiagClassRelevanceReadOnly: a click on a check box is then taken back.
         /// </summary>
         private bool mbDiagClassReadOnly;
@@ -103,22 +107,26 @@ namespace RequirementDialogNet.Dialogs
         /// <summary>
         /// The items are shown by their Name (NameQualifierPair.ToString).
         /// </summary>
-        private static void FillComboBox(ComboBox comboBox, List<NameQualifierPair> items)
+        private void FillComboBox(ComboBox comboBox, List<NameQualifierPair> items)
         {
+            mbSetComboBox = true;
             comboBox.Items.Clear();
             comboBox.Items.AddRange(items.ToArray());
+            mbSetComboBox = false;
         }
 
-        private static void SelectByName(ComboBox comboBox, string name)
+        private void SelectByName(ComboBox comboBox, string name)
         {
+            mbSetComboBox = true;
             foreach (NameQualifierPair item in comboBox.Items)
             {
                 if (item.Name == name)
                 {
                     comboBox.SelectedItem = item;
-                    return;
+                    break;
                 }
             }
+            mbSetComboBox = false;
         }
 
         protected override void Dispose(bool disposing)
@@ -191,7 +199,7 @@ namespace RequirementDialogNet.Dialogs
             this.comboBoxDataType.Location = new System.Drawing.Point(110, 30);
             this.comboBoxDataType.Name = "comboBoxDataType";
             this.comboBoxDataType.Size = new System.Drawing.Size(400, 21);
-            this.comboBoxDataType.SelectionChangeCommitted += new System.EventHandler(this.comboBoxDataType_SelectionChangeCommitted);
+            this.comboBoxDataType.SelectedIndexChanged += new System.EventHandler(this.comboBoxDataType_SelectedIndexChanged);
             // 
             // labelVariant
             // 
@@ -207,7 +215,7 @@ namespace RequirementDialogNet.Dialogs
             this.comboBoxVariant.Location = new System.Drawing.Point(110, 57);
             this.comboBoxVariant.Name = "comboBoxVariant";
             this.comboBoxVariant.Size = new System.Drawing.Size(400, 21);
-            this.comboBoxVariant.SelectionChangeCommitted += new System.EventHandler(this.comboBoxVariant_SelectionChangeCommitted);
+            this.comboBoxVariant.SelectedIndexChanged += new System.EventHandler(this.comboBoxVariant_SelectedIndexChanged);
             // 
             // labelDiagClass
             // 
@@ -262,14 +270,16 @@ namespace RequirementDialogNet.Dialogs
                 MainControl.textBoxIDPrefix_TextChanged(SettingsChangedArgs.eType.PrefixId);
         }
 
-        private void comboBoxDataType_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBoxDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MainControl.textBoxIDPrefix_TextChanged(SettingsChangedArgs.eType.DataType);
+            if (!mbSetComboBox)
+                MainControl.textBoxIDPrefix_TextChanged(SettingsChangedArgs.eType.DataType);
         }
 
-        private void comboBoxVariant_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBoxVariant_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MainControl.textBoxIDPrefix_TextChanged(SettingsChangedArgs.eType.Variant);
+            if (!mbSetComboBox)
+                MainControl.textBoxIDPrefix_TextChanged(SettingsChangedArgs.eType.Variant);
         }
 
         private void relevantDiagnosticClassList1_AfterCheck(object sender, GridRowCheckEventArgs e)
