@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Divelements.SandGrid;
@@ -31,18 +32,27 @@ namespace RequirementDialogExample
             c.ContextMenuDOList += (s, e) =>
             {
                 Log("ContextMenuDOList", Mouse(e));
-                c.ShowContextMenuDOList(e.X, e.Y, new MenuHelperDiagObjects { ReqSelected = true, EnableUnlink = true, EnableSelectLinked = true });
+                List<DiagnosticObjectLightWeight> diagObjs = mControl.DiagnosticObjectMappingListView.GetSelectedObjects();
+                bool linked = diagObjs.Any(IsLinked);
+                c.ShowContextMenuDOList(e.X, e.Y, new MenuHelperDiagObjects { ReqSelected = diagObjs.Any() && RequirementListView.GetSelectedLightWeight() != null,
+                    EnableUnlink = linked, EnableSelectLinked = linked });
             };
             c.KeyDownList += (s, e) => Log("KeyDownList", $"key={e.KeyData}");
             c.KeyDownReq += (s, e) => Log("KeyDownReq", $"key={e.KeyData}");
-            c.AfterTreeEdit += (s, e) => Log("AfterTreeEdit", Cell(e));
+            c.AfterTreeEdit += (s, e) =>
+            {
+                Log("AfterTreeEdit", Cell(e));
+                e.Tag = StringTags.sName; // the tree edits names only
+                StoreEdit(RequirementTree.GetSelectedRequirement(), e);
+                ShowSelected(RequirementTree.GetSelectedRequirement());
+            };
             c.AfterPropEdit += (s, e) => { Log("AfterPropEdit", Cell(e)); StoreEdit(mShown, e); };
             c.BeforePropEdit += (s, e) => { Log("BeforePropEdit", Cell(e)); FillDisplayFormats(e); };
             c.ListAfterEdit += (s, e) => { Log("ListAfterEdit", Cell(e)); StoreEdit(RequirementListView.GetSelectedLightWeight(), e); };
             c.ListBeforeEdit += (s, e) => { Log("ListBeforeEdit", Cell(e)); FillDisplayFormats(e); };
             c.CulomnCustomizeAfterEdit += (s, e) => Log("CulomnCustomizeAfterEdit", Cell(e));
             c.CulomnCustomizeBeforeEdit += (s, e) => Log("CulomnCustomizeBeforeEdit", Cell(e));
-            c.ReqListSelectionChanged += (s, e) => { Log("ReqListSelectionChanged", e.GetType().Name); ShowSelected(RequirementListView.GetSelectedLightWeight()); };
+            c.ReqListSelectionChanged += (s, e) => { Log("ReqListSelectionChanged", e.GetType().Name); ShowSelected(RequirementListView.GetSelectedLightWeight()); EnableLinking(); };
             c.FilterTextChanged += (s, e) => Log("FilterTextChanged", $"text={e.Text} source={e.Source}");
             c.TreeSelect += (s, e) => { Log("TreeSelect", e.GetType().Name); ShowSelected(RequirementTree.GetSelectedRequirement()); };
             c.DiagnosticObjectTreeSelect += (s, e) => Log("DiagnosticObjectTreeSelect", e.GetType().Name);
@@ -55,19 +65,27 @@ namespace RequirementDialogExample
             c.RemoveObjectsWithDanglingReference += Plain("RemoveObjectsWithDanglingReference");
             c.ComboBoxStatusFilterDO += (s, e) => Log("ComboBoxStatusFilterDO", $"text={e.Text} source={e.Source}");
             c.ComboBoxStatusFilterReq += (s, e) => Log("ComboBoxStatusFilterReq", $"text={e.Text} source={e.Source}");
-            c.DiagListSelectionChanged += Plain("DiagListSelectionChanged");
+            c.DiagListSelectionChanged += (s, e) => { Log("DiagListSelectionChanged", e.GetType().Name); EnableLinking(); };
             c.SettingsChanged += (s, e) => Log("SettingsChanged", $"type={e.Type}");
             c.MoveLeft += Plain("MoveLeft");
             c.MoveRight += Plain("MoveRight");
-            c.SelectRoot += Plain("SelectRoot");
+            c.SelectRoot += (s, e) => { Log("SelectRoot", e.GetType().Name); RequirementTree.Select(mRoot, true); };
             c.Cut += Plain("Cut");
             c.Copy += Plain("Copy");
             c.Paste += Plain("Paste");
             c.ListMode += (s, e) => Log("ListMode", $"recursive={e.Recursive}");
             c.SetTodo += Plain("SetTodo");
             c.UnsetTodo += Plain("UnsetTodo");
-            c.Sort += (s, e) => Log("Sort", $"sort={e.Sort}");
-            c.ReqListTabPressed += Plain("ReqListTabPressed");
+            c.Sort += (s, e) => { Log("Sort", $"sort={e.Sort}"); if (!e.Sort) RequirementListView.ResetSort(); };
+            c.ReqListTabPressed += (s, e) =>
+            {
+                Log("ReqListTabPressed", e.GetType().Name);
+                if (RequirementListView.HasTheLastCellTheFocus())
+                {
+                    CreateRequirement(eRequirementType.eText); // as the magic bar does
+                    RequirementListView.SetFocusToFirstCellOfLastRow();
+                }
+            };
             c.ColumnsReordered += (s, e) => Log("ColumnsReordered", $"moved={e.MovedColumn}");
             c.DiagClassRelevanceCheck += (s, e) => Log("DiagClassRelevanceCheck", Row(e));
         }
@@ -102,6 +120,19 @@ namespace RequirementDialogExample
             return menu;
         }
 
+        static bool IsLinked(DiagnosticObjectLightWeight diagObj) { return diagObj.Status != DiagnosticObjectLightWeight.LinkStatus.NotLinked; }
+
+        /// <summary>
+        /// Link needs a requirement and a diagnostic object selected; Unlink a linked one of either.
+        /// </summary>
+        void EnableLinking()
+        {
+            List<RequirementLightWeight> reqs = RequirementListView.GetSelectedLightWeightList();
+            List<DiagnosticObjectLightWeight> diagObjs = mControl.DiagnosticObjectMappingListView.GetSelectedObjects();
+            mControl.EnableMappingView(reqs.Any() && diagObjs.Any(),
+                reqs.Any(r => r.Status != RequirementLightWeight.LinkStatus.NotLinked) || diagObjs.Any(IsLinked));
+        }
+
         /// <summary>
         /// The selected requirement goes to the property view; the toolbar follows it.
         /// </summary>
@@ -110,7 +141,7 @@ namespace RequirementDialogExample
             mShown = req;
             mControl.RequirementPropertyView.Select(req);
             bool editable = req != null && req != mRoot;
-            mControl.EnableListView(new MenuHelper { bDelete = editable, bLinkEnabled = editable,
+            mControl.EnableListView(new MenuHelper { bDelete = editable, bLinkEnabled = editable, bCanMoveLeft = editable, bCanMoveRight = editable,
                 bIsLinked = editable && req.Status != RequirementLightWeight.LinkStatus.NotLinked, bEmptyList = mRequirements.Count < 2 });
         }
 
@@ -124,6 +155,7 @@ namespace RequirementDialogExample
             var req = new SampleRequirement("New " + typeName + " " + mCreated,
                 mControl.SettingsView.GetPrefixID() + (100 + mCreated), typeName, mRoot);
             Add(req);
+            RequirementListView.Select(null); // Select adds to the selection
             RequirementListView.Select(req);
         }
 
@@ -148,6 +180,9 @@ namespace RequirementDialogExample
                 case StringTags.sServices:
                     string[] names = text.Split(',').Select(n => n.Trim()).ToArray();
                     foreach (ServiceLightWeight service in req.GetServices()) service.Checked = names.Contains(service.Name);
+                    break;
+                case string tag when tag.StartsWith(StringPrefix.Service):
+                    foreach (ServiceLightWeight service in req.GetServices().Where(sv => StringPrefix.Service + sv.Name == tag)) service.Checked = text == "true";
                     break;
                 default:
                     if (req == null || e.Tag == null || !e.Tag.StartsWith(StringList.PropPrefix))

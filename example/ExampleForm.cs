@@ -93,6 +93,7 @@ namespace RequirementDialogExample
             RequirementListView.AddPropertyColumn(OwnerProperty, -1);
             RequirementListView.RearrangeColumns(mColumns);
             mControl.RequirementColumnCustomizeView.ReArrangeColumns(mColumns);
+            mControl.EnableListColumnCustomizeView();
         }
 
         void FillRequirements()
@@ -130,6 +131,7 @@ namespace RequirementDialogExample
             misfire.DiagnosticClass = "Class B";
             Add(misfire);
             Add(new SampleRequirement("Check the wiring", "REQ_6", "Text", mRoot, true));
+            RequirementTree.Expand(mRoot);
             RequirementTree.Expand(engine);
             RequirementTree.Select(mRoot, true);
         }
@@ -171,6 +173,7 @@ namespace RequirementDialogExample
                 tree.Add(diagObj, parent);
                 list.Add(diagObj, parent);
             }
+            tree.Clear();
             tree.AddVsgFolder();
             AddToBoth(vsg, null);
             AddToBoth(engineClass, null);
