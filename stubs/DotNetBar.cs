@@ -38,12 +38,14 @@ namespace DevComponents.DotNetBar
     /// <summary>
     /// Keeps one SuperTooltipInfo per control. ShowTooltip raises BeforeTooltipDisplay, whose
     /// handler may move Location, then shows the info's header, body and footer in a borderless
-    /// window there; a click on the footer raises MarkupLinkClick.
+    /// window there; a click on the footer raises MarkupLinkClick. The pointer leaving the control
+    /// for anywhere but the window, or the window for anywhere but the control, hides it.
     /// </summary>
     public class SuperTooltip : Component
     {
         private readonly Dictionary<Control, SuperTooltipInfo> mInfos = new Dictionary<Control, SuperTooltipInfo>();
         private TooltipWindow mWindow;
+        private Control mShownOn;
 
         public string LicenseKey { get; set; }
         public int MaximumWidth { get; set; }
@@ -56,7 +58,11 @@ namespace DevComponents.DotNetBar
             return mInfos.TryGetValue(control, out info) ? info : null;
         }
 
-        public void SetSuperTooltip(Control control, SuperTooltipInfo info) { mInfos[control] = info; }
+        public void SetSuperTooltip(Control control, SuperTooltipInfo info)
+        {
+            if (!mInfos.ContainsKey(control)) control.MouseLeave += PointerLeft;
+            mInfos[control] = info;
+        }
 
         public void ShowTooltip(Control control)
         {
@@ -66,6 +72,7 @@ namespace DevComponents.DotNetBar
             e.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y + 20);
             if (BeforeTooltipDisplay != null) BeforeTooltipDisplay(this, e);
             if (mWindow == null || mWindow.IsDisposed) mWindow = new TooltipWindow(this);
+            mShownOn = control;
             mWindow.ShowInfo(info, e.Location, MaximumWidth > 0 ? MaximumWidth : 400);
         }
 
@@ -78,6 +85,14 @@ namespace DevComponents.DotNetBar
         {
             if (disposing && mWindow != null) mWindow.Dispose();
             base.Dispose(disposing);
+        }
+
+        /// <summary>The pointer left the control the tooltip is shown on, or the tooltip window or a label in it.</summary>
+        private void PointerLeft(object sender, EventArgs e)
+        {
+            Point p = Control.MousePosition;
+            if (mShownOn == null || mWindow.Bounds.Contains(p)) return;
+            if (sender == mShownOn || !mShownOn.RectangleToScreen(mShownOn.ClientRectangle).Contains(p)) HideTooltip();
         }
 
         private void OnFooterClick()
@@ -103,6 +118,7 @@ namespace DevComponents.DotNetBar
                 mFooter.Cursor = Cursors.Hand;
                 mFooter.Click += delegate { owner.OnFooterClick(); };
                 Controls.AddRange(new Control[] { mHeader, mBody, mFooter });
+                foreach (Control c in new Control[] { this, mHeader, mBody, mFooter }) c.MouseLeave += owner.PointerLeft;
             }
 
             protected override bool ShowWithoutActivation { get { return true; } }

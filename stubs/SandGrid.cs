@@ -42,14 +42,15 @@ namespace Divelements.SandGrid
     {
         private string mHeaderText;
         private bool mVisible = true;
-        private int mWidth = 100;
+        internal int mWidth = 100;
         internal GridColumnCollection Owner;
         internal int X, DrawWidth;
         internal override SandGridBase Grid { get { return Owner == null ? null : Owner.Grid; } }
         public override int Index { get { return Owner == null ? -1 : Owner.IndexOf(this); } }
         public string HeaderText { get { return mHeaderText; } set { mHeaderText = value; Changed(); } }
         public bool Visible { get { return mVisible; } set { mVisible = value; Changed(); } }
-        public int Width { get { return mWidth; } set { mWidth = value; Changed(); } }
+        /// <summary>A column the grid fills gives the width it is drawn with; the set width is the least it is drawn with.</summary>
+        public int Width { get { if (AutoSize != ColumnAutoSizeMode.Fill || Grid == null) return mWidth; Grid.EnsureLayout(); return DrawWidth; } set { mWidth = value; Changed(); } }
         public CellForeColorSource ForeColorSource { get; set; }
         public Type EditorType { get; set; }
         public bool AllowEditing { get; set; } = true;

@@ -158,7 +158,7 @@ namespace Divelements.SandGrid
                 foreach (GridColumn c in shown)
                 {
                     c.X = x;
-                    c.DrawWidth = c.AutoSize == ColumnAutoSizeMode.Fill ? Math.Max(c.Width, (width - fixedWidth) / fills) : c.Width;
+                    c.DrawWidth = c.AutoSize == ColumnAutoSizeMode.Fill ? Math.Max(c.mWidth, (width - fixedWidth) / fills) : c.Width;
                     x += c.DrawWidth;
                 }
                 mVisibleRows.Clear();
@@ -452,8 +452,10 @@ namespace Divelements.SandGrid
             return keyData == Keys.Tab && !SelectsRows || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
         }
 
+        /// <summary>Ctrl+C is the grid's copy key: it raises PreviewKeyDown but no KeyDown.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            if (e.KeyData == (Keys.Control | Keys.C)) return;
             base.OnKeyDown(e);
             if (e.Handled) return;
             EnsureLayout();

@@ -144,7 +144,7 @@ namespace RequirementDialogNet.Tests
         }
 
         [Fact]
-        public void OnlyCtrlCPreviewedOnTheListRaisesKeyDownList()
+        public void OneCtrlCOnTheListRaisesOneKeyDownListAndOtherPreviewedKeysNone()
         {
             WithControl(control =>
             {
@@ -157,7 +157,9 @@ namespace RequirementDialogNet.Tests
                 Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Tab));
                 Assert.Equal(0, count);
 
+                // One key press reaches the list as PreviewKeyDown, then KeyDown.
                 Raise(list, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Control | Keys.C));
+                Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.C));
                 Assert.Equal(1, count);
                 Assert.Equal(Keys.Control | Keys.C, keys);
             });
