@@ -38,7 +38,8 @@ namespace DevComponents.DotNetBar
     /// <summary>
     /// Keeps one SuperTooltipInfo per control. ShowTooltip raises BeforeTooltipDisplay, whose
     /// handler may move Location, then shows the info's header, body and footer in a borderless
-    /// window there; a click on the footer raises MarkupLinkClick. The pointer leaving the control
+    /// window one pixel right of and below it, so the point under the pointer stays on the control;
+    /// a click on the footer raises MarkupLinkClick. The pointer leaving the control
     /// for anywhere but the window, or the window for anywhere but the control, hides it.
     /// </summary>
     public class SuperTooltip : Component
@@ -139,7 +140,7 @@ namespace DevComponents.DotNetBar
                     y += size.Height + 4;
                 }
                 ClientSize = new Size(width + 8, y);
-                Location = location;
+                Location = new Point(location.X + 1, location.Y + 1);
                 Show();
             }
 
