@@ -76,7 +76,7 @@ namespace RequirementDialogExample
             c.ListMode += (s, e) => Log("ListMode", $"recursive={e.Recursive}");
             c.SetTodo += Plain("SetTodo");
             c.UnsetTodo += Plain("UnsetTodo");
-            c.Sort += (s, e) => { Log("Sort", $"sort={e.Sort}"); if (!e.Sort) RequirementListView.ResetSort(); };
+            c.Sort += (s, e) => { Log("Sort", $"sort={e.Sort}"); if (!e.Sort) RequirementListView.ResetSort(); ShowSelected(mShown); };
             c.ReqListTabPressed += (s, e) =>
             {
                 Log("ReqListTabPressed", e.GetType().Name);
