@@ -43,6 +43,7 @@ namespace RequirementDialogNet
             if (diagObject != null) g.DrawImage(diagObject, 6, 0, 16, 16);
             if (status != null) g.DrawImage(status, rating, 0, 16, 16);
             g.Save();
+            g.Dispose();
             return bm;
         }
         private static Image FindOverlayImage(Image diagObject, Image status)

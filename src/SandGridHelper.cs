@@ -68,7 +68,7 @@ using Divelements.SandGrid;
             {
                 // Place the tooltip 20 pixels below the top of the row, in screen coordinates, so
                 // it sits under the row rather than at the cursor.
-                loc.Y = grid.PointToScreen(new Point(thisRow.Bounds.X,thisRow.Bounds.Y)).Y + 20;
+                loc.Y = grid.PointToScreen(grid.PointFromGrid(new Point(thisRow.Bounds.X,thisRow.Bounds.Y))).Y + 20;
             }
             else
             {

@@ -89,8 +89,8 @@ namespace RequirementDialogNet
             //add magicbar if required
             if (showMagicBar)
             {
-                // Nothing is inserted when the grid already has a sort column, yet mHasMagicBar
-                // stays true. Length and index math then still subtract one row.
+                // Nothing is inserted when the grid already has a sort column. HasMagicBar then
+                // reports no bar until a Clear on an unsorted grid inserts it.
                 AddMagicBar();
             }
 
@@ -132,14 +132,13 @@ namespace RequirementDialogNet
         public bool AddRow(GridRow r)
         {
             int index = mTable.Rows.Count;
-            // The index is only used by Insert, which runs when no sort column is set. A sorted
-            // grid places the row itself through Add.
+            // The index is only used by Insert, which runs when the grid holds the magic bar, so
+            // that the bar stays the last row even while the grid is sorted.
             if (HasMagicBar()) //do not add just before magicbar
             {
                 index--;
             }
-            //check if initial sorting was not applied, if not then also magic won't show up. and only exisiting variables will be shown
-            if (mTable.SortColumn == null)
+            if (HasMagicBar())
                 mTable.Rows.Insert(index, r);
             else
                 mTable.Rows.Add(r);
@@ -148,8 +147,7 @@ namespace RequirementDialogNet
         }
 
         /// <summary>
-        /// Only positions accepted by IsValidIndex are allowed, so this returns false when there is
-        /// no magic bar.
+        /// Only positions accepted by IsValidIndex, that is existing data rows, are allowed.
         /// </summary>
         public bool AddRow(int pos, GridRow r)
         {
@@ -216,7 +214,7 @@ namespace RequirementDialogNet
 
         public bool HasMagicBar()
         {
-            return mHasMagicBar;
+            return mHasMagicBar && mTable.Rows.Contains(mMagicBarRow);
         }
 
         public void SetHasMagicBar(bool magicBar)
@@ -247,9 +245,7 @@ namespace RequirementDialogNet
 
         public GridRow GetElementAtIndex(int index)
         {
-            // index == GetLength() is allowed through. With a magic bar this returns the magic bar
-            // row itself; without one it indexes past the end.
-            if (index < 0 || index > GetLength() || GetLength() == 0)
+            if (index < 0 || index >= GetLength() || GetLength() == 0)
             {
                 return null;
             }
@@ -260,7 +256,7 @@ namespace RequirementDialogNet
         {
             mTable.Rows.Clear();
             // Clear removes the magic bar row too, so it is rebuilt afterwards.
-            if (HasMagicBar())
+            if (mHasMagicBar)
             {
                 AddMagicBar();
             }
@@ -322,8 +318,7 @@ namespace RequirementDialogNet
         {
             if (GetSelectedElementCount() > 0)
             {
-                // Reads the raw selection, so the first element may be the magic bar.
-                return mTable.SelectedElements[0].Index; //get index of first selected element
+                return GetSelectedRowsWithoutMagicBar()[0].Index; //get index of first selected element
             }
             return -1;
         }
@@ -373,14 +368,12 @@ namespace RequirementDialogNet
             {
                 return null;
             }
-            // The index is applied to the current selection, not to the table rows.
-            return GetSelectedElementAtIndex(index).Tag;
+            return mTable.Rows[index].Tag;
         }
 
         public bool IsValidIndex(int index)
         {
-            // Needs HasMagicBar() to be true; without a magic bar every index is rejected.
-            return (index >= 0 && (HasMagicBar() && index != GetIndexOfMagicBar()) && index < GetLength());
+            return (index >= 0 && (!HasMagicBar() || index != GetIndexOfMagicBar()) && index < GetLength());
         }
 
         public void SetDefaultFontForRow(GridRow row)
@@ -482,8 +475,7 @@ namespace RequirementDialogNet
         {
             if (HasMagicBar())
             {
-                // GetLength is Count - 1, so this is the last row. It throws if the table is
-                // empty.
+                // GetLength is Count - 1, so this is the last row.
                 int index = GetLength(); //length of list excludes magicbar row
                 MagicBar magicBar = mTable.Rows[index].Tag as MagicBar;
                 if (magicBar != null)
@@ -545,12 +537,13 @@ namespace RequirementDialogNet
                 GridRow magicBarRow = mTable.Rows[mTable.Rows.Count - 1];//note: magic bar must be last row in table
                 Rectangle magicBarCell = magicBarRow.Bounds;
                 // The shade depends on row-count parity, to continue the alternating stripe
-                // pattern. The brush is created on every paint and never disposed.
+                // pattern.
                 Brush b = new SolidBrush((mTable.Rows.Count % 2 == 1) ? backColor_ : alternateBackColor_); //alternate color backgrounds
                 // Row bounds are in grid coordinates; subtracting the scroll offset gives client
                 // coordinates.
                 magicBarCell.Y -= mTable.VScrollOffset;
                 g.FillRectangle(b, magicBarCell);
+                b.Dispose();
 
                 //center the magicbar text in the cell
                 SizeF sizeOfText = g.MeasureString(mMagicBarText, mTableParent.Font);
@@ -568,9 +561,8 @@ namespace RequirementDialogNet
                     cell.Y -= mTable.VScrollOffset;
                     int trimFactor = (int)(cell.Width * FEEDBACK_LINE_TRIM_FACTOR);
                     Point lineStart = new Point( cell.X + trimFactor, cell.Y);
-                    // The end point uses the width without cell.X. For a row at X = 0 and 400 px
-                    // wide, the line spans 12 to 388.
-                    Point lineEnd = new Point( cell.Width - trimFactor, cell.Y );
+                    // For a row at X = 0 and 400 px wide, the line spans 12 to 388.
+                    Point lineEnd = new Point( cell.X + cell.Width - trimFactor, cell.Y );
 
                     g.DrawLine( p, lineStart, lineEnd );
                 }
@@ -585,6 +577,7 @@ namespace RequirementDialogNet
             mTable.DragOver += new DragEventHandler(TableHandler_DragOver);
             mTable.GiveFeedback += new GiveFeedbackEventHandler(TableHandler_GiveFeedback);
             mTable.DragDrop += new DragEventHandler(TableHandler_DragDrop);
+            mTable.DragLeave += new EventHandler(TableHandler_DragLeave);
             mTable.QueryContinueDrag += new QueryContinueDragEventHandler(TableHandler_QueryContinueDrag);
             // The timer tick is hooked here even when drag-and-drop is off, but it never runs
             // unless DragOver enables it.
@@ -599,6 +592,7 @@ namespace RequirementDialogNet
             mTable.DragOver -= TableHandler_DragOver;
             mTable.GiveFeedback -= TableHandler_GiveFeedback;
             mTable.DragDrop -= TableHandler_DragDrop;
+            mTable.DragLeave -= TableHandler_DragLeave;
             mTable.QueryContinueDrag -= TableHandler_QueryContinueDrag;
             mScrollTimer.Tick -= mScrollTimer_Tick;
         }
@@ -683,7 +677,13 @@ namespace RequirementDialogNet
 
         private void TableHandler_DragDrop(object sender, DragEventArgs e)
         {
+            mScrollTimer.Enabled = false;
             OnDragDropEvent(e);
+        }
+
+        private void TableHandler_DragLeave(object sender, EventArgs e)
+        {
+            mScrollTimer.Enabled = false;
         }
         private void TableHandler_GiveFeedback(object sender, GiveFeedbackEventArgs e)
         {
@@ -692,11 +692,10 @@ namespace RequirementDialogNet
             int index = GetDropIndexForPoint(Cursor.Position);
             if (IsMagicBarGridRow(Cursor.Position))
             {
-                // A negative result here (-1 or -2) is passed straight into Rows[index] unless it
-                // is exactly -1.
+                // -1 (no magic bar) and -2 (the last row is not the bar) both mark no row.
                 index = GetIndexOfMagicBar();
             }
-            mGiveFeedbackRow = (index == -1 || e.Effect == DragDropEffects.None) ? null : mTable.Rows[index];
+            mGiveFeedbackRow = (index < 0 || e.Effect == DragDropEffects.None) ? null : mTable.Rows[index];
             RefreshTable();
         }
 
@@ -760,9 +759,9 @@ namespace RequirementDialogNet
         {
             if (mIsDisposed == false)
             {
-                // Detaches from the grid so it no longer keeps this wrapper alive. The scroll
-                // timer itself is not disposed.
+                // Detaches from the grid so it no longer keeps this wrapper alive.
                 UnregisterHandlers();
+                mScrollTimer.Dispose();
 
                 if (mDefaultFont != null)
                 {

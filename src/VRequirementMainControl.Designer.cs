@@ -219,6 +219,10 @@ namespace RequirementDialogNet
             BeforePropEdit(this, args);
 
             e.Cancel = args.Cancel;
+            if (e.Cancel)
+            {
+                return;
+            }
             string id = ((GridRow)e.Row).Tag.ToString();
             if (e.Editor != null && id == "description")
             {

@@ -91,6 +91,7 @@ namespace RequirementDialogNet
 
     protected override void Dispose(bool disposing)
     {
+        Microsoft.Win32.SystemEvents.DisplaySettingsChanged -= SystemEvents_DisplaySettingsChanged;
         if (disposing && components != null)
         {
             components.Dispose();

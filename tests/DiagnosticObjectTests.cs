@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Divelements.SandGrid;
 using Divelements.SandGrid.Specialized;
@@ -120,6 +121,15 @@ namespace RequirementDialogNet.Tests
                 c.RequirementPropertyView.Select(req);
                 Assert.Equal("services", grid.Rows[4].Tag);
                 Assert.Equal("A,B", grid.Rows[4].Cells[1].Text);
+
+                c.BeforePropEdit += (s, e) => e.Cancel = e.Tag == "description"; // a read-only requirement
+                r = grid.Rows[2].Cells[1].Bounds;
+                click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + 2, 0);
+                foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseDoubleClick" })
+                {
+                    Raise(grid, name, click);
+                }
+                Assert.Empty(Application.OpenForms.OfType<MultiLineTextBox>());
             });
         }
 

@@ -78,6 +78,26 @@ namespace RequirementDialogNet.Tests
             Assert.Equal(new[] { kids[1], kids[25] }, list.GetSelectedLightWeightList());
             list.ClearList();
             Assert.Null(list.GetSelectedLightWeight());
+
+            list.SetMagicBarVisible(false);
+            list.ClearList();
+            list.Add(kids[0], null, null);
+            list.Add(kids[1], null, null);
+            list.Insert(kids[2], null, kids[0], null);
+            Assert.Same(kids[2], list.Rows[1].Tag);
+
+            // A drop after hovering at the bottom edge stops the autoscroll; so does leaving.
+            object wrapper = typeof(RequirementsListView).GetField("mSandGridTableWrapper", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+            Timer scroll = (Timer)wrapper.GetType().GetField("mScrollTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wrapper);
+            Point edge = list.PointToScreen(new Point(5, list.ClientSize.Height - 1));
+            DragEventArgs drag = new DragEventArgs(new DataObject("x"), 0, edge.X, edge.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            foreach (string step in new[] { "OnDragDrop", "OnDragLeave" })
+            {
+                Call(list, "OnDragOver", drag);
+                Assert.True(scroll.Enabled);
+                Call(list, step, step == "OnDragDrop" ? drag : EventArgs.Empty);
+                Assert.False(scroll.Enabled);
+            }
         }
 
         [Fact]
@@ -130,14 +150,21 @@ namespace RequirementDialogNet.Tests
         public void HeaderClickSortsAndRaisesSort()
         {
             RequirementsListView list = ShowMain();
-            list.Add(new TestRequirement("B", "Data"), null, null);
-            list.Add(new TestRequirement("A", "Data"), null, null);
+            TestRequirement b = new TestRequirement("B", "Data"), a = new TestRequirement("A", "Data"), c = new TestRequirement("C", "Data");
+            list.Add(b, null, null);
+            list.Add(a, null, null);
             List<bool> sorts = new List<bool>();
             mMain.Sort += (s, e) => sorts.Add(e.Sort);
 
             Click(list, new Point(10, 3));
             Assert.True(mMain.IsSorted());
             Assert.True(list.Rows[1].Bounds.Y < list.Rows[0].Bounds.Y);
+            list.Add(c, null, null);
+            Assert.Same(c, list.Rows[2].Tag); // the magic bar stays the last row
+            list.ClearList(); // a sorted grid gets no magic bar back
+            list.Add(b, null, null);
+            list.Add(a, null, null);
+            Assert.Equal(new object[] { b, a }, list.Rows.Cast<GridRow>().Select(r => r.Tag));
             Call(mMain, "buttonItemResetSort_Click", null, EventArgs.Empty);
             list.ResetSort();
             Assert.False(mMain.IsSorted());

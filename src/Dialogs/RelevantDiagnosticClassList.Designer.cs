@@ -53,6 +53,7 @@ namespace RequirementDialogNet.Dialogs
             GridRow diagClass = new GridRow(name);
             this.Rows.Add(diagClass);
             diagClass.Checked = bRelevant;
+            diagClass.AllowEditing = editable;
         }
 
         #endregion

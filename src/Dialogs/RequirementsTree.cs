@@ -67,8 +67,7 @@ namespace RequirementDialogNet.Dialogs
             var parentRow = GetRow(parent, Rows);
             var gridRow = new TreeRequirementGridRow(req);
             // Dictionary.Add throws if req is already present, so each requirement can be added
-            // only once until Clear. Remove doesn't take the entry out of this map, so a removed
-            // requirement can't be re-added either.
+            // only once until Clear or its Remove.
             mRowsToLightweights.Add(req, gridRow);
 
             AddToRows(precedingObject, parentRow, gridRow);
@@ -152,6 +151,7 @@ namespace RequirementDialogNet.Dialogs
                     // This returns right after removing, because going on with the foreach would
                     // fail once the collection has changed. Only the first match is removed.
                     rows.Remove(row);
+                    RemoveFromMap(row);
                     return;
                 }
                 else
@@ -160,6 +160,17 @@ namespace RequirementDialogNet.Dialogs
                    // loop still goes on through the remaining siblings.
                    RemoveRequirement(requirement, row.NestedRows);
                 }
+            }
+        }
+
+        //--------------------------------------------------------
+        private void RemoveFromMap(TreeRequirementGridRow row)
+        {
+            // The removed row's children leave the tree with it, so their entries go too.
+            mRowsToLightweights.Remove(row.Requirement);
+            foreach (TreeRequirementGridRow child in row.NestedRows)
+            {
+                RemoveFromMap(child);
             }
         }
 
