@@ -192,17 +192,17 @@ namespace RequirementDialogNet
         /// </summary>
         private void diagnosticObjectTree1_AfterExpand(object sender, Divelements.SandGrid.GridRowExpandCollapseEventArgs e)
         {
-            this.diagnosticObjectTree1.Update(((GridElement)((Divelements.SandGrid.GridRowEventArgs)e).Row).Tag as DiagnosticObjectLightWeight);
+            this.diagnosticObjectTree1.Update(e.Row.Tag as DiagnosticObjectLightWeight);
         }
 
         private void diagnosticObjectTree1_AfterCollapse(object sender, Divelements.SandGrid.GridRowExpandCollapseEventArgs e)
         {
-            this.diagnosticObjectTree1.Update(((GridElement) ((Divelements.SandGrid.GridRowEventArgs) e).Row).Tag as DiagnosticObjectLightWeight);
+            this.diagnosticObjectTree1.Update(e.Row.Tag as DiagnosticObjectLightWeight);
         }
 
         private void diagnosticObjectMappingList1_AfterCollapse(object sender, Divelements.SandGrid.GridRowExpandCollapseEventArgs e)
         {
-            this.diagnosticObjectMappingList1.Update(((GridElement) ((Divelements.SandGrid.GridRowEventArgs) e).Row).Tag as DiagnosticObjectLightWeight);
+            this.diagnosticObjectMappingList1.Update(e.Row.Tag as DiagnosticObjectLightWeight);
         } 
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace RequirementDialogNet
         /// </summary>
         private void diagnosticObjectMappingList1_AfterExpand(object sender, Divelements.SandGrid.GridRowExpandCollapseEventArgs e)
         {
-            DiagnosticObjectLightWeight diagnosticObject = ((GridElement)((Divelements.SandGrid.GridRowEventArgs)e).Row).Tag as DiagnosticObjectLightWeight;
+            DiagnosticObjectLightWeight diagnosticObject = e.Row.Tag as DiagnosticObjectLightWeight;
             if (diagnosticObject != null)
             {
                 if (diagnosticObject.Type == "Class" || diagnosticObject.Type == "Variant")

@@ -9,12 +9,12 @@ namespace RequirementDialogNet
         /// The action kind is fixed at construction, though the setter still allows a handler to
         /// change it.
         /// </summary>
-        public LinkEventArgs(RequirementDialogNet.LinkEventArgs.eType type)
+        public LinkEventArgs(eType type)
         {
             Type = type;
         }
 
-        public RequirementDialogNet.LinkEventArgs.eType Type { get; set; }
+        public eType Type { get; set; }
 
         public enum eType
         {
@@ -41,8 +41,8 @@ namespace RequirementDialogNet
 
     public class CreateEventArgs : System.EventArgs
     {
-        public RequirementDialogNet.eRequirementType Type { get; set; }
-        public RequirementDialogNet.eCreationMode Mode { get; set; }
+        public eRequirementType Type { get; set; }
+        public eCreationMode Mode { get; set; }
     }
 
     public class FilterTextChangedArgs : System.EventArgs
@@ -52,7 +52,7 @@ namespace RequirementDialogNet
         /// lists.
         /// </summary>
         public string Text { get; set; }
-        public FilterTextChangedArgs.TextChangeSource Source { get; set; }
+        public TextChangeSource Source { get; set; }
         public enum TextChangeSource
         {
             Requirements,
@@ -96,7 +96,7 @@ namespace RequirementDialogNet
 
     public class SettingsChangedArgs : System.EventArgs
     {
-        public SettingsChangedArgs.eType Type { get; set; }
+        public eType Type { get; set; }
 
         public enum eType
         {

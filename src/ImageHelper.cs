@@ -39,9 +39,8 @@ namespace RequirementDialogNet
         {
             Bitmap bm = new Bitmap(22, 16);
             Graphics g = Graphics.FromImage(bm);
-            const int rating = 0;
             if (diagObject != null) g.DrawImage(diagObject, 6, 0, 16, 16);
-            if (status != null) g.DrawImage(status, rating, 0, 16, 16);
+            if (status != null) g.DrawImage(status, 0, 0, 16, 16);
             g.Save();
             g.Dispose();
             return bm;

@@ -105,11 +105,10 @@ using Divelements.SandGrid.Rendering;
                 this.CheckBoxSize = CheckBoxRenderer.GetGlyphSize(context.Graphics, CheckBoxState.UncheckedNormal);
             }
 
-            Rectangle thisButtonBounds;
             // When DrawButton is false only the background is painted and no check box appears.
             if (this.DrawButton)
             {
-                thisButtonBounds = this.GetButtonBounds();
+                Rectangle thisButtonBounds = this.GetButtonBounds();
                 // Only the location of the bounds is used; the renderer draws the glyph at its own
                 // size, which matches the cached size.
                 CheckBoxRenderer.DrawCheckBox(

@@ -63,11 +63,11 @@ namespace RequirementDialogNet
 
         public void SelectFirst()
         {
-            GridRow firstRow = (Rows.Count > 0) ? (this.Rows[0]) : null;
+            GridRow firstRow = (Rows.Count > 0) ? this.Rows[0] : null;
 
             if(firstRow != null)
             {
-                GridCell firstCell = ((firstRow.Cells.Count) > 0) ? (firstRow.Cells[0]) : null;
+                GridCell firstCell = (firstRow.Cells.Count > 0) ? firstRow.Cells[0] : null;
 
                 if(firstCell != null)
                 {
@@ -229,17 +229,16 @@ namespace RequirementDialogNet
         {
             Point currentScreenPos = this.PointToClient(Control.MousePosition);
             Point gridPoint = this.PointToGrid(currentScreenPos);
-            RequirementLightWeight currentlwObject = null;
 
-            GridCell currentCell = (GetElementAt(gridPoint) as GridCell);
-            currentlwObject = ((currentCell != null) ? (currentCell.Tag as RequirementLightWeight) : (null));
+            GridCell currentCell = GetElementAt(gridPoint) as GridCell;
+            RequirementLightWeight currentlwObject = (currentCell != null) ? currentCell.Tag as RequirementLightWeight : null;
 
             // If the cell under the mouse already belongs to the selection, the selection is kept,
             // so a right click on a multi-selection does not reduce it to one row.
             for(int i = 0; i < SelectedElements.Count; ++i)
             {
-                GridCell cell = (SelectedElements[i] as GridCell);
-                RequirementLightWeight lw = ((cell != null) ? (cell.Tag as RequirementLightWeight) : (null));
+                GridCell cell = SelectedElements[i] as GridCell;
+                RequirementLightWeight lw = (cell != null) ? cell.Tag as RequirementLightWeight : null;
 
                 if(lw == currentlwObject)
                 {

@@ -27,9 +27,8 @@ using Divelements.SandGrid;
             // mousePos is in screen coordinates; it is converted to client and then to grid
             // coordinates before hit testing.
             Point clientPostion = grid.PointToClient(mousePos);
-            Point gridPosition = grid.PointToGrid(new Point(clientPostion.X, clientPostion.Y));
+            Point gridPosition = grid.PointToGrid(clientPostion);
 
-            GridRow thisRow;
             GridElement currentElem = grid.GetElementAt(gridPosition);
 
             // A hit on a cell resolves to its row, so a click anywhere in the row finds the same
@@ -41,9 +40,7 @@ using Divelements.SandGrid;
             }
             // Anything that is neither a cell nor a row, such as a header or empty space, gives
             // null.
-            thisRow = grid.GetElementAt(gridPosition) as GridRow;
-
-            return thisRow;
+            return currentElem as GridRow;
         }
 
         /// <summary>

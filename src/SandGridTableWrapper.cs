@@ -702,7 +702,7 @@ namespace RequirementDialogNet
         void mScrollTimer_Tick(object sender, EventArgs e)
         {
             // 0x115 is WM_VSCROLL; mScrollDirection selects line up (0) or line down (1).
-            SendMessage(mTable.Handle, (uint)0x115, mScrollDirection, 0);
+            SendMessage(mTable.Handle, 0x115, mScrollDirection, 0);
         }
 
         private void OnMouseClickedEvent(MouseEventArgs e)

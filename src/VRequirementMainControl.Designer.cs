@@ -130,7 +130,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.Cancel = false;
-            args.Tag = ((GridColumn)e.Column).Tag.ToString();
+            args.Tag = e.Column.Tag.ToString();
             args.ComboBox = e.Editor as GridComboBoxEditor;
 
             ListBeforeEdit(this, args);
@@ -142,7 +142,7 @@ namespace RequirementDialogNet
                 return;
             }
 
-            string id = ((GridColumn)e.Column).Tag.ToString();
+            string id = e.Column.Tag.ToString();
 
             if (e.Editor != null && id == "description")
             {
@@ -181,7 +181,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.EditText = e.Value.ToString();
-            args.Tag = (((GridColumn)e.Column).Tag).ToString();
+            args.Tag = e.Column.Tag.ToString();
 
             ListAfterEdit(this, args);
             e.Cancel = args.Cancel;
@@ -191,7 +191,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.EditText = e.Value.ToString();
-            args.Tag = (((GridRow)e.Row).Tag).ToString();
+            args.Tag = e.Row.Tag.ToString();
 
             AfterPropEdit(this, args);
             e.Cancel = args.Cancel;
@@ -213,7 +213,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.Cancel = false;
-            args.Tag = ((GridRow)e.Row).Tag.ToString();
+            args.Tag = e.Row.Tag.ToString();
             args.ComboBox = e.Editor as GridComboBoxEditor;
 
             BeforePropEdit(this, args);
@@ -223,7 +223,7 @@ namespace RequirementDialogNet
             {
                 return;
             }
-            string id = ((GridRow)e.Row).Tag.ToString();
+            string id = e.Row.Tag.ToString();
             if (e.Editor != null && id == "description")
             {
                 GridCell cell = requirementsControl1.requirementPropertyGrid.SelectedElements[0] as GridCell;
@@ -336,7 +336,7 @@ namespace RequirementDialogNet
         public void ShowContextMenuRequirementsList(int x, int y, MenuHelper menuHelper)
         {
             ContextMenu contextMenuList = new ContextMenu();
-            GridColumn column = this.RequirementsControl.requirementsListView.GetColumnToMousePos(); ;
+            GridColumn column = this.RequirementsControl.requirementsListView.GetColumnToMousePos();
             if (column != null)
             {
                 MenuItem resetSort = contextMenuList.MenuItems.Add(StringList.ResetSorting, new System.EventHandler(this.buttonItemResetSort_Click));
@@ -499,7 +499,7 @@ namespace RequirementDialogNet
             selectItem.Enabled = menuHelper.EnableSelectLinked;
             MenuItem unlinkItem = c.Add(StringList.Unlink, new System.EventHandler(this.UnlinkSelectedDiagnosticObjects));
             unlinkItem.Enabled = menuHelper.EnableUnlink;
-         selectItem = c.Add(StringList.SynchronizeRequirements, new System.EventHandler(this.SynchronizeSelectedRequirement));
+         c.Add(StringList.SynchronizeRequirements, new System.EventHandler(this.SynchronizeSelectedRequirement));
          contextMenuList.Show(this.diagnosticObjectsControl1.diagnosticObjectMappingList1, new System.Drawing.Point(x, y));
         }
 
@@ -578,7 +578,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);          
             args.EditText = e.Value.ToString();
-            args.Tag = ((GridRow)e.Row).Tag.ToString(); 
+            args.Tag = e.Row.Tag.ToString(); 
 
             CulomnCustomizeAfterEdit(this, args);
             e.Cancel = args.Cancel;
@@ -588,7 +588,7 @@ namespace RequirementDialogNet
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.Cancel = false;
-            args.Tag = ((GridRow)e.Row).Tag.ToString();
+            args.Tag = e.Row.Tag.ToString();
             args.ComboBox = e.Editor as GridComboBoxEditor;
 
             CulomnCustomizeBeforeEdit(this, args);
@@ -847,7 +847,7 @@ namespace RequirementDialogNet
 
         public void TileScreen(bool bVertically)
         {
-            this.splitContainerControl1.Horizontal = bVertically ? false : true;
+            this.splitContainerControl1.Horizontal = !bVertically;
 
             mSideBySideView = bVertically;
             barBtnViewSideBySide.Checked = !bVertically;

@@ -143,7 +143,7 @@ namespace RequirementDialogNet.Dialogs
 
             // Rows and cells both carry the object in their Tag.
             GridElement currentElement = GetElementAt(gridPoint);
-            DiagnosticObjectLightWeight currentlwObject = ((currentElement != null) ? (currentElement.Tag as DiagnosticObjectLightWeight) : (null));
+            DiagnosticObjectLightWeight currentlwObject = (currentElement != null) ? currentElement.Tag as DiagnosticObjectLightWeight : null;
 
             // If the row under the mouse already belongs to the selection, the selection is kept,
             // so a right click on a multi-selection does not reduce it to one row.
