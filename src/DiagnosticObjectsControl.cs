@@ -268,10 +268,10 @@ namespace RequirementDialogNet
 
         private void diagnosticObjectMappingList1_MouseMove(object sender, MouseEventArgs e)
         {
-            // This must run first, because ShowHideRequirementListTooltip fills in the
+            // This must run first, because ShowHideMappingListTooltip fills in the
             // SuperTooltipInfo registered here for the list.
-            InitRequirementListTooltip();
-            ShowHideRequirementListTooltip();
+            InitMappingListTooltip();
+            ShowHideMappingListTooltip();
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace RequirementDialogNet
         /// same row shows it again. A row whose Tag is null changes neither the tooltip nor the
         /// remembered row.
         /// </summary>
-        private void ShowHideRequirementListTooltip()
+        private void ShowHideMappingListTooltip()
         {
             if (MainControl.GetShowToolTip())
             {
@@ -313,7 +313,7 @@ namespace RequirementDialogNet
             }
         }
 
-        private void InitRequirementListTooltip()
+        private void InitMappingListTooltip()
         {
             // Initialize tooltip
             if (this.mSuperTooltip.GetSuperTooltip(this.diagnosticObjectMappingList1) == null)
@@ -409,10 +409,10 @@ namespace RequirementDialogNet
         }
 
         /// <summary>
-        /// Despite its name, this handles clicks on the filter dropdown button itself, so clicking
-        /// the button body opens the same filter menu as its arrow, placed at the cursor.
+        /// Clicking the body of the filter dropdown button opens the same filter menu as its arrow,
+        /// placed at the cursor.
         /// </summary>
-        private void barBtnClearFilter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtnFilterDropdown_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             popupMenu1.ShowPopup(Control.MousePosition);
         }
@@ -421,7 +421,7 @@ namespace RequirementDialogNet
         /// This is wired to the clear-filter button and resets to the All filter exactly as
         /// choosing All from the menu does, which also disables this button again.
         /// </summary>
-        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtnClearFilter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ChangeFilterButton(barBtnShowAll.ImageOptions.Image, barBtnShowAll.Caption);
             StatusFilterDOChanged(StringList.All);
@@ -653,7 +653,7 @@ namespace RequirementDialogNet
             this.barBtnFilterDropdown.ImageOptions.Image = ImageResources.FilterDelete;
             this.barBtnFilterDropdown.Name = "barBtnFilterDropdown";
             this.barBtnFilterDropdown.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barBtnFilterDropdown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnClearFilter_ItemClick);
+            this.barBtnFilterDropdown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnFilterDropdown_ItemClick);
             // 
             // popupMenu1
             // 
@@ -728,7 +728,7 @@ namespace RequirementDialogNet
             this.barBtnClearFilter.Id = 18;
             this.barBtnClearFilter.ImageOptions.Image = ImageResources.DeleteHS1;
             this.barBtnClearFilter.Name = "barBtnClearFilter";
-            this.barBtnClearFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.barBtnClearFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnClearFilter_ItemClick);
             // 
             // barDockControlTop
             // 

@@ -27,7 +27,7 @@ namespace RequirementDialogNet
         /// <summary>
         /// Shows or hides the bar where new requirements are entered in magic-line mode.
         /// </summary>
-        void SetMagicBarVisible(bool visisble);
+        void SetMagicBarVisible(bool visible);
         void SetMagicLineText(string text);
         bool IsSorted();
         void ResetSort();

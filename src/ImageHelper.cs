@@ -25,7 +25,7 @@ namespace RequirementDialogNet
             if (overlay == null)
             {
                 overlay = CreateImageOverlay(diagObject, status);
-                MOverlayImagerHolderList.Add(new OverlayImageHolder(diagObject, status, overlay));
+                mOverlayImageHolderList.Add(new OverlayImageHolder(diagObject, status, overlay));
             }
             return overlay;
         }
@@ -49,7 +49,7 @@ namespace RequirementDialogNet
         {
             // This is a linear search of the list, so lookup cost grows with the number of
             // distinct pairs that have been requested.
-            foreach (OverlayImageHolder overlayContainer in MOverlayImagerHolderList)
+            foreach (OverlayImageHolder overlayContainer in mOverlayImageHolderList)
             {
                 if (overlayContainer.IsCombinationOf(diagObject, status))
                 {
@@ -63,7 +63,7 @@ namespace RequirementDialogNet
         /// This list is shared by all callers and is never cleared. Access to it is not
         /// synchronized.
         /// </summary>
-        private static readonly List<OverlayImageHolder> MOverlayImagerHolderList = new List<OverlayImageHolder>();
+        private static readonly List<OverlayImageHolder> mOverlayImageHolderList = new List<OverlayImageHolder>();
         /// <summary>
         /// The resources are loaded once into static fields. Image identity stays stable across
         /// calls, which the reference-based overlay cache relies on.
@@ -95,7 +95,7 @@ namespace RequirementDialogNet
         private static readonly Bitmap ImageDiagInstanceIoControl = ImageResources.DiagInstanceIOControl;
         private static readonly Bitmap ImageDiagInstanceFaultMemory = ImageResources.DiagInstanceFaultMemory;
         private static readonly Bitmap ImageBookOpened = ImageResources.bookOpened;
-        private static readonly Bitmap ImagebBookClosed = ImageResources.bookClosed;
+        private static readonly Bitmap ImageBookClosed = ImageResources.bookClosed;
         private static readonly Bitmap ImageDtc = ImageResources.DTC;
         private static readonly Bitmap ImageVsg = ImageResources.VSG;
 
@@ -225,7 +225,7 @@ namespace RequirementDialogNet
                     return ImageDtc;
                 case "Class":
                 case "Variant":
-                    if (!expanded) return ImagebBookClosed;
+                    if (!expanded) return ImageBookClosed;
                     return ImageBookOpened;
                 case "Vsg":
                     return ImageVsg;

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 namespace RequirementDialogNet
 {
     /// <summary>
-    /// Borderless pop-up that edits one grid cell; any exit path commits through LostFocus1, which
-    /// also closes the form.
+    /// Borderless pop-up that edits one grid cell; any exit path commits through CommitAndClose.
     /// </summary>
     public class MultiLineTextBox : Form
     {
@@ -31,7 +30,7 @@ namespace RequirementDialogNet
         {
             this.InitializeComponent();
             // Must follow InitializeComponent, which sets Box to null; OnLostFocus calls
-            // Box.LostFocus1 on every focus loss.
+            // Box.CommitAndClose on every focus loss.
             this.mLostFocusTextBox.Box = this;
             this.mCurrentCell = currentCell;
             this.mMainControl = mainControl;
@@ -41,7 +40,7 @@ namespace RequirementDialogNet
             this.mOldtext = currentCell.Text;
             this.mList = list;
         }
-        public void LostFocus1()
+        public void CommitAndClose()
         {
             // Runs once: the closing form's text box loses focus and calls here again.
             if (this.mLostFocus)
@@ -73,11 +72,11 @@ namespace RequirementDialogNet
             public MultiLineTextBox Box { get; set; }
             protected override void OnLostFocus(EventArgs e)
             {
-                Box.LostFocus1();
+                Box.CommitAndClose();
             }
         }
 
-        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        private void MultiLineTextBox_MouseMove(object sender, MouseEventArgs e)
         {
             if (!resizing)
             {
@@ -111,13 +110,13 @@ namespace RequirementDialogNet
             }
         }
 
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void MultiLineTextBox_MouseDown(object sender, MouseEventArgs e)
         {
             resizing = true;
             last = e.Location;
         }
 
-        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        private void MultiLineTextBox_MouseUp(object sender, MouseEventArgs e)
         {
             resizing = false;
         }
@@ -131,7 +130,7 @@ namespace RequirementDialogNet
                 {
                     case Keys.Tab:
                     case Keys.Escape:
-                        this.LostFocus1();
+                        this.CommitAndClose();
                         break;
                     case Keys.A:
                         this.mLostFocusTextBox.SelectAll();
@@ -145,7 +144,7 @@ namespace RequirementDialogNet
                 case Keys.Tab:
                 case Keys.Enter:
                 case Keys.Escape:
-                    this.LostFocus1();
+                    this.CommitAndClose();
                     break;
             }
         }
@@ -229,9 +228,9 @@ namespace RequirementDialogNet
             this.mLostFocusTextBox.Size = new Size(125, 60);
             this.mLostFocusTextBox.TabIndex = 0;
             this.mLostFocusTextBox.KeyDown += new KeyEventHandler(this.mLostFocusTextBox_KeyDown);
-            this.mLostFocusTextBox.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
-            this.mLostFocusTextBox.MouseMove += new MouseEventHandler(this.Form1_MouseMove);
-            this.mLostFocusTextBox.MouseUp += new MouseEventHandler(this.Form1_MouseUp);
+            this.mLostFocusTextBox.MouseDown += new MouseEventHandler(this.MultiLineTextBox_MouseDown);
+            this.mLostFocusTextBox.MouseMove += new MouseEventHandler(this.MultiLineTextBox_MouseMove);
+            this.mLostFocusTextBox.MouseUp += new MouseEventHandler(this.MultiLineTextBox_MouseUp);
             this.mLostFocusTextBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.mLostFocusTextBox_PreviewKeyDown);
             // 
             // MultiLineTextBox
@@ -244,9 +243,9 @@ namespace RequirementDialogNet
             this.Name = "MultiLineTextBox";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = SizeGripStyle.Show;
-            this.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
-            this.MouseMove += new MouseEventHandler(this.Form1_MouseMove);
-            this.MouseUp += new MouseEventHandler(this.Form1_MouseUp);
+            this.MouseDown += new MouseEventHandler(this.MultiLineTextBox_MouseDown);
+            this.MouseMove += new MouseEventHandler(this.MultiLineTextBox_MouseMove);
+            this.MouseUp += new MouseEventHandler(this.MultiLineTextBox_MouseUp);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -227,8 +227,8 @@ namespace RequirementDialogNet
 
         public void SelectToMousePosition()
         {
-            Point currentScreenPos = this.PointToClient(Control.MousePosition);
-            Point gridPoint = this.PointToGrid(currentScreenPos);
+            Point currentClientPos = this.PointToClient(Control.MousePosition);
+            Point gridPoint = this.PointToGrid(currentClientPos);
 
             GridCell currentCell = GetElementAt(gridPoint) as GridCell;
             RequirementLightWeight currentlwObject = (currentCell != null) ? currentCell.Tag as RequirementLightWeight : null;
@@ -426,9 +426,9 @@ namespace RequirementDialogNet
             return row != null;
         }
 
-        public void SetMagicBarVisible(bool visisble)
+        public void SetMagicBarVisible(bool visible)
         {
-            mSandGridTableWrapper.SetHasMagicBar(visisble);
+            mSandGridTableWrapper.SetHasMagicBar(visible);
         }
 
         public void SetMagicLineText(string text)
@@ -439,9 +439,9 @@ namespace RequirementDialogNet
 
         public bool HasTheLastCellTheFocus()
         {
-            GridCell focuedCell = (FocusedElement as GridCell);
+            GridCell focusedCell = (FocusedElement as GridCell);
 
-            if(focuedCell != null)
+            if(focusedCell != null)
             {
                 // Rows.Count - 2 skips the last top-level row, which is taken to be the magic bar
                 // row; this needs at least two rows. The last cell is the deepest last
@@ -449,7 +449,7 @@ namespace RequirementDialogNet
                 GridRow lastRow = GetLastNestedRow(Rows[Rows.Count - 2]);
                 GridCell lastCell = lastRow.Cells[lastRow.Cells.Count - 1];
 
-                if(focuedCell == lastCell)
+                if(focusedCell == lastCell)
                 {
                     return true;
                 }
@@ -507,8 +507,8 @@ namespace RequirementDialogNet
 
         public GridColumn GetColumnToMousePos()
         {
-            Point currentScreenPos = this.PointToClient(Control.MousePosition);
-            Point gridPoint = this.PointToGrid(currentScreenPos);
+            Point currentClientPos = this.PointToClient(Control.MousePosition);
+            Point gridPoint = this.PointToGrid(currentClientPos);
             GridElement element = GetElementAt(gridPoint);
 
             return element as GridColumn;

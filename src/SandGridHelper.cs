@@ -26,8 +26,8 @@ using Divelements.SandGrid;
 
             // mousePos is in screen coordinates; it is converted to client and then to grid
             // coordinates before hit testing.
-            Point clientPostion = grid.PointToClient(mousePos);
-            Point gridPosition = grid.PointToGrid(clientPostion);
+            Point clientPosition = grid.PointToClient(mousePos);
+            Point gridPosition = grid.PointToGrid(clientPosition);
 
             GridElement currentElem = grid.GetElementAt(gridPosition);
 

@@ -478,7 +478,7 @@ namespace RequirementDialogNet
     #endregion // list rows
 
     #region property rows
-    // row in ropertyGridView
+    // row in the property grid
     class RequirementPropGridRow : GridRow
     {
 
@@ -487,14 +487,14 @@ namespace RequirementDialogNet
         {
             // Local gray color; the name cell is always gray to set it apart from the editable
             // value cell.
-            Color mInactiveColor = Color.Gray;
+            Color inactiveColor = Color.Gray;
 
             this.AllowEditing = true;
             
             GridCell nameCell = new GridCell("");
             Cells.Add(nameCell);
             nameCell.Text = name;
-            nameCell.ForeColor = mInactiveColor;
+            nameCell.ForeColor = inactiveColor;
            
             GridCell valueCell = null;
             if (bCheckBox)
@@ -513,7 +513,7 @@ namespace RequirementDialogNet
                 // The type row's value is grayed to show it is not meant to be changed.
                 if (name == StringList.Type) //set inactive
                 {
-                    valueCell.ForeColor = mInactiveColor;
+                    valueCell.ForeColor = inactiveColor;
                 }
             }
 

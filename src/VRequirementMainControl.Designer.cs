@@ -177,7 +177,7 @@ namespace RequirementDialogNet
             }
         }
 
-        internal void sandGridListView_AfterEdit(object sender, Divelements.SandGrid.GridAfterEditEventArgs e)
+        internal void requirementsListView_AfterEdit(object sender, Divelements.SandGrid.GridAfterEditEventArgs e)
         {
             CellChangedArgs args = new CellChangedArgs(e);
             args.EditText = e.Value.ToString();

@@ -138,8 +138,8 @@ namespace RequirementDialogNet.Dialogs
         //-----------------------------------------------------------
         public void SelectToMousePosition()
         {
-            Point currentScreenPos = this.PointToClient(Control.MousePosition);
-            Point gridPoint = this.PointToGrid(currentScreenPos);
+            Point currentClientPos = this.PointToClient(Control.MousePosition);
+            Point gridPoint = this.PointToGrid(currentClientPos);
 
             // Rows and cells both carry the object in their Tag.
             GridElement currentElement = GetElementAt(gridPoint);

@@ -100,9 +100,9 @@ namespace RequirementDialogNet.Dialogs
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RequirementsControl));
-            Divelements.SandGrid.Rendering.WindowsXPRenderer sandGridBaseRendererLocal1 = new Divelements.SandGrid.Rendering.WindowsXPRenderer();
-            Divelements.SandGrid.Rendering.Office2007Renderer sandGridBaseRendererLocal = new Divelements.SandGrid.Rendering.Office2007Renderer();
-            Divelements.SandGrid.Rendering.Office2007Renderer sandGridBaseRendererLocal2 = new Divelements.SandGrid.Rendering.Office2007Renderer();
+            Divelements.SandGrid.Rendering.WindowsXPRenderer windowsXPRenderer1 = new Divelements.SandGrid.Rendering.WindowsXPRenderer();
+            Divelements.SandGrid.Rendering.Office2007Renderer office2007Renderer1 = new Divelements.SandGrid.Rendering.Office2007Renderer();
+            Divelements.SandGrid.Rendering.Office2007Renderer office2007Renderer2 = new Divelements.SandGrid.Rendering.Office2007Renderer();
             this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.requirementsTreeBar1 = new RequirementsTreeBar();
             this.requirementsTree1 = new RequirementsTree(this.components);
@@ -192,7 +192,7 @@ namespace RequirementDialogNet.Dialogs
             // 
             resources.ApplyResources(this.requirementsTree1, "requirementsTree1");
             this.requirementsTree1.Name = "requirementsTree1";
-            this.requirementsTree1.Renderer = sandGridBaseRendererLocal1;
+            this.requirementsTree1.Renderer = windowsXPRenderer1;
             this.requirementsTree1.SelectionChanged += new Divelements.SandGrid.SelectionChangedEventHandler(this.requirementsTree1_SelectionChanged);
             this.requirementsTree1.AfterEdit += new Divelements.SandGrid.GridAfterEditEventHandler(this.requirementsTree1_AfterEdit);
             // 
@@ -217,7 +217,7 @@ namespace RequirementDialogNet.Dialogs
             this.requirementsListView.MainControl = null;
             this.requirementsListView.MouseEditMode = Divelements.SandGrid.MouseEditMode.DoubleClick;
             this.requirementsListView.Name = "requirementsListView";
-            this.requirementsListView.Renderer = sandGridBaseRendererLocal;
+            this.requirementsListView.Renderer = office2007Renderer1;
             this.requirementsListView.RowEditMode = Divelements.SandGrid.RowEditMode.DoubleClick;
             this.requirementsListView.RowHighlightType = Divelements.SandGrid.RowHighlightType.SelectedLighted;
             this.requirementsListView.SelectionGranularity = Divelements.SandGrid.SelectionGranularity.Row;
@@ -592,7 +592,7 @@ namespace RequirementDialogNet.Dialogs
             this.requirementPropertyGrid.MouseEditMode = Divelements.SandGrid.MouseEditMode.DoubleClick;
             this.requirementPropertyGrid.Name = "requirementPropertyGrid";
             this.requirementPropertyGrid.NullRepresentation = "-";
-            this.requirementPropertyGrid.Renderer = sandGridBaseRendererLocal2;
+            this.requirementPropertyGrid.Renderer = office2007Renderer2;
             this.requirementPropertyGrid.RowDragBehavior = Divelements.SandGrid.RowDragBehavior.All;
             this.requirementPropertyGrid.RowEditMode = Divelements.SandGrid.RowEditMode.DoubleClick;
             this.requirementPropertyGrid.RowHighlightType = Divelements.SandGrid.RowHighlightType.Full;
@@ -803,7 +803,7 @@ namespace RequirementDialogNet.Dialogs
 
         private void requirementsListView_AfterEdit(object sender, Divelements.SandGrid.GridAfterEditEventArgs e)
         {
-            MainControl.sandGridListView_AfterEdit(sender, e);
+            MainControl.requirementsListView_AfterEdit(sender, e);
         }
 
         private void barBtnFilterShowAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
