@@ -877,7 +877,7 @@ namespace RequirementDialogNet
         {
           if(splitContainerControl1.Horizontal)
           {
-            double splittersPositionRatio = (double)splitContainerControl1.SplitterPosition / (double)splitContainerControl1.Width;
+            double splittersPositionRatio = (double)splitContainerControl1.SplitterPosition / splitContainerControl1.Width;
                 if( splittersPositionRatio < 0.2)
                 {
                     splitContainerControl1.SplitterPosition = splitContainerControl1.Width / 2;
@@ -885,7 +885,7 @@ namespace RequirementDialogNet
             }
             else
             {
-                double splittersPositionRatio = (double)splitContainerControl1.SplitterPosition / (double)splitContainerControl1.Height;
+                double splittersPositionRatio = (double)splitContainerControl1.SplitterPosition / splitContainerControl1.Height;
                 if (splittersPositionRatio < 0.2)
                 {
                     splitContainerControl1.SplitterPosition = splitContainerControl1.Height / 2;
