@@ -213,15 +213,7 @@ namespace RequirementDialogNet
             {
                 row.Cells[0].Selected = true;
                 FocusedElement = row.Cells[0];
-
-                // Every ancestor is expanded before EnsureVisible, otherwise a row under a
-                // collapsed parent could not be scrolled into view.
-                for(GridRow parentRow = row.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
-                {
-                    parentRow.Expanded = true; 
-                }
-
-                row.EnsureVisible();
+                SandGridHelper.ExpandParentsAndEnsureVisible(row);
             }
         }
 
